@@ -81,9 +81,9 @@ namespace 合杰DPM设备配置工具Winform
                 this.CobSelectUart.SelectedIndex = 0;
             }
 
-            // Example: 96 from 0x2AFF and 0 from 0x2BFF give 9600. A rate missing from the list
+            // Example: 0x80 from 0x2AFF and 0x04 from 0x2BFF give 115200. A rate missing from the list
             // makes IndexOf return -1, leaving nothing selected.
-            int baud = FormParent.DeviceCfgRead.GET_CFG(0x2BFF) * 8 + FormParent.DeviceCfgRead.GET_CFG(0x2AFF) * 100;
+            int baud = ((FormParent.DeviceCfgRead.GET_CFG(0x2BFF) << 8) + FormParent.DeviceCfgRead.GET_CFG(0x2AFF)) * 100;
             CobDeviceBaudRate.SelectedIndex = CobDeviceBaudRate.Items.IndexOf(baud.ToString());
             CobUartBaudRate.SelectedIndex = CobUartBaudRate.Items.IndexOf("115200");
 

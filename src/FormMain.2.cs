@@ -1,6 +1,5 @@
 namespace 合杰DPM设备配置工具Winform
 {
-    using HJ_SN_n;
     using KEY_Send_n;
     using System;
     using System.Drawing;
@@ -11,6 +10,7 @@ namespace 合杰DPM设备配置工具Winform
     using System.Timers;
     using System.Windows.Forms;
     using System.Windows.Forms.DataVisualization.Charting;
+    using Cursor = System.Windows.Forms.Cursor;
     using 合杰DPM设备配置工具Winform.Properties;
 
     public partial class FormMain : Form
@@ -813,7 +813,7 @@ namespace 合杰DPM设备配置工具Winform
             // one is brought forward.
             if ((this.SettingForm1 == null) || this.SettingForm1.IsDisposed)
             {
-                this.SettingForm1 = new SettingForm(this);
+                this.SettingForm1 = new FormConnectSetting(this);
                 this.SettingForm1.Show();
             }
             else
@@ -826,7 +826,7 @@ namespace 合杰DPM设备配置工具Winform
         {
             if ((this.SettingForm1 == null) || this.SettingForm1.IsDisposed)
             {
-                this.SettingForm1 = new SettingForm(this);
+                this.SettingForm1 = new FormConnectSetting(this);
                 this.SettingForm1.Show();
             }
             else

@@ -623,7 +623,7 @@ namespace 合杰DPM设备配置工具Winform
             // an open one is focused.
             if (FormCMD_Tool == null || FormCMD_Tool.IsDisposed)
             {
-                FormCMD_Tool = new CMD_Tool(this);
+                FormCMD_Tool = new CMD_Tool.CMD_Tool(this);
                 FormCMD_Tool.Show();
                 // The connection state is pushed after Show so the new window starts in step with
                 // the device.
