@@ -43,6 +43,7 @@ namespace HJ_AutoConectDevice
         volatile HidStream HidDev = null;
         volatile SerialPort ComPort = null;
         volatile object ReadingLink = null;
+        byte[] FirstData = null;
         string RS232Port;
         int RS232Baud;
 
@@ -106,7 +107,7 @@ namespace HJ_AutoConectDevice
                     {
                         //按输出报告长度分包, 第一个字节为报告ID, 不足补0
                         int reportLen = hid.Device.GetMaxOutputReportLength();
-                        for (int pos = 0; pos < len; pos += reportLen - 1)
+                        for (int pos = 0; reportLen > 1 && pos < len; pos += reportLen - 1)
                         {
                             byte[] report = new byte[reportLen];
                             Array.Copy(data, offset + pos, report, 1, Math.Min(reportLen - 1, len - pos));
@@ -186,7 +187,7 @@ namespace HJ_AutoConectDevice
                         count = ++SeekCount;
                     }
                     dropped |= TakeLink(null);
-                    linked = InstallLink(ConnectType.RS232, null, com, count);
+                    linked = InstallLink(ConnectType.RS232, null, com, answer, count);
                     if (!linked)
                     {
                         CloseLink(null, com);
@@ -200,7 +201,6 @@ namespace HJ_AutoConectDevice
             if (linked)
             {
                 StateChanged(true);
-                DataReceived(answer);
                 SemConnect.Release();
             }
             return linked;
@@ -223,16 +223,14 @@ namespace HJ_AutoConectDevice
             {
                 if (!IsConnect())
                 {
-                    byte[] answer = null;
                     bool linked;
                     lock (SeekLock)
                     {
-                        linked = SeekDevice(out answer);
+                        linked = SeekDevice();
                     }
                     if (linked)
                     {
                         StateChanged(true);
-                        DataReceived(answer);
                     }
                 }
                 if (IsConnect())
@@ -244,9 +242,8 @@ namespace HJ_AutoConectDevice
             }
         }
 
-        bool SeekDevice(out byte[] answer)
+        bool SeekDevice()
         {
-            answer = null;
             ConnectType type;
             int count;
             string port;
@@ -270,7 +267,7 @@ namespace HJ_AutoConectDevice
             {
                 foreach (string name in SerialPort.GetPortNames())
                 {
-                    if (SeekCOM(ConnectType.USB_COM, name, COM_BAUD, count, out answer))
+                    if (SeekCOM(ConnectType.USB_COM, name, COM_BAUD, count))
                     {
                         return true;
                     }
@@ -278,7 +275,7 @@ namespace HJ_AutoConectDevice
             }
             if (type == ConnectType.RS232)
             {
-                return SeekCOM(ConnectType.RS232, port, baud, count, out answer);
+                return SeekCOM(ConnectType.RS232, port, baud, count);
             }
             return false;
         }
@@ -307,7 +304,7 @@ namespace HJ_AutoConectDevice
                         continue;
                     }
                     hid.ReadTimeout = READ_TIMEOUT;
-                    if (InstallLink(ConnectType.USB_HID, hid, null, count))
+                    if (InstallLink(ConnectType.USB_HID, hid, null, null, count))
                     {
                         return true;
                     }
@@ -321,14 +318,15 @@ namespace HJ_AutoConectDevice
             return false;
         }
 
-        bool SeekCOM(ConnectType type, string port, int baud, int count, out byte[] answer)
+        bool SeekCOM(ConnectType type, string port, int baud, int count)
         {
+            byte[] answer;
             SerialPort com = ProbePort(port, baud, out answer);
             if (com == null)
             {
                 return false;
             }
-            if (InstallLink(type, null, com, count))
+            if (InstallLink(type, null, com, answer, count))
             {
                 return true;
             }
@@ -380,7 +378,10 @@ namespace HJ_AutoConectDevice
             return null;
         }
 
-        bool InstallLink(ConnectType type, HidStream hid, SerialPort com, int count)
+        /// <summary>
+        /// 设为当前连接, firstData(探测时收到的应答)由读线程先交给DataReceive
+        /// </summary>
+        bool InstallLink(ConnectType type, HidStream hid, SerialPort com, byte[] firstData, int count)
         {
             lock (LinkLock)
             {
@@ -391,6 +392,7 @@ namespace HJ_AutoConectDevice
                 LinkType = type;
                 HidDev = hid;
                 ComPort = com;
+                FirstData = firstData;
             }
             return true;
         }
@@ -402,16 +404,20 @@ namespace HJ_AutoConectDevice
         {
             HidStream hid;
             SerialPort com;
+            byte[] firstData;
             lock (LinkLock)
             {
                 hid = HidDev;
                 com = ComPort;
+                firstData = FirstData;
+                FirstData = null;
                 ReadingLink = (object)hid ?? com;
             }
             if (ReadingLink == null)
             {
                 return;
             }
+            DataReceived(firstData);
             int zeroCount = 0;
             try
             {

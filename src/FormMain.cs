@@ -815,6 +815,8 @@ namespace 合杰DPM设备配置工具Winform
             byte[] bytes = new byte[size];
             //分配结构体大小的内存空间  
             IntPtr structPtr = Marshal.AllocHGlobal(size);
+            //清零,未赋值的数组字段不会写入
+            Marshal.Copy(new byte[size], 0, structPtr, size);
             //将结构体拷到分配好的内存空间  
             Marshal.StructureToPtr(obj, structPtr, false);
             //从内存空间拷到byte数组  

@@ -1,7 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
+using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
+using 合杰DPM设备配置工具Winform;
 
 namespace DpmTool.Tests
 {
@@ -19,6 +23,11 @@ namespace DpmTool.Tests
             return (T)obj.GetType().GetField(name, All).GetValue(obj);
         }
 
+        public static void Click(object form, string button, string handler)
+        {
+            Call(form, handler, Get<Control>(form, button), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+        }
+
         public static bool WaitFor(Func<bool> cond, int ms)
         {
             Stopwatch sw = Stopwatch.StartNew();
@@ -29,9 +38,90 @@ namespace DpmTool.Tests
                 {
                     return true;
                 }
-                System.Threading.Thread.Sleep(20);
+                Thread.Sleep(20);
             }
             return cond();
+        }
+
+        public static FormMain ShowMain()
+        {
+            FormMain form = new FormMain();
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        public static void CloseMain(FormMain form)
+        {
+            typeof(FormMain).GetField("is_stop", All).SetValue(form, true);
+            Get<Semaphore>(form, "SemDataOk").Release();
+            form.DpmDevice.DestroyDevice();
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+            {
+                f.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// 对弹出的对话框按下按钮: MessageBox按caption应答, 文件对话框填入文件名后按Save/Open
+        /// </summary>
+        public static System.Windows.Forms.Timer AnswerDialogs(List<string> captions, string button, string fileName)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 200;
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    string type = f.GetType().Name;
+                    if (type == "MessageBoxForm")
+                    {
+                        captions.Add(f.Text);
+                        Press(f, button);
+                    }
+                    else if (type == "DialogForm" && fileName != null)
+                    {
+                        Controls(f).OfType<ComboBox>().First(c => c.Text == "default").Text = fileName;
+                        Press(f, f.Text == "Save As" ? "Save" : "Open");
+                    }
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        static void Press(Form f, string text)
+        {
+            Controls(f).OfType<Button>().First(b => b.Text == text).PerformClick();
+        }
+
+        static IEnumerable<Control> Controls(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control child in Controls(c))
+                {
+                    yield return child;
+                }
+            }
+        }
+
+        public static Process StartReader(string args)
+        {
+            ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Environment.GetEnvironmentVariable("DPM_READER") + "\" " + args);
+            info.UseShellExecute = false;
+            info.RedirectStandardOutput = true;
+            Process reader = Process.Start(info);
+            reader.OutputDataReceived += delegate { };
+            reader.BeginOutputReadLine();
+            return reader;
+        }
+
+        public static void StopReader(Process reader)
+        {
+            Process.Start("kill", "-TERM " + reader.Id).WaitForExit();
+            reader.WaitForExit(5000);
         }
     }
 }

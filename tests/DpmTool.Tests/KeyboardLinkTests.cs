@@ -1,0 +1,43 @@
+using System.Diagnostics;
+using System.Windows.Forms;
+using Xunit;
+using 合杰DPM设备配置工具Winform;
+
+namespace DpmTool.Tests
+{
+    public class KeyboardLinkTests
+    {
+        [Fact]
+        public void DebugKeyLinksKeyboardReaderAndLinkFollowsTheReader()
+        {
+            Process reader = TestUtil.StartReader("--keyboard KB-0001");
+            FormMain form = TestUtil.ShowMain();
+            Label state = TestUtil.Get<Label>(form, "LabDeviceState");
+            try
+            {
+                TestUtil.WaitFor(() => false, 3000);
+                Assert.Equal("未连接", state.Text);
+
+                TestUtil.Click(form, "BtnOpenDebugMode", "BtnOpenDebugMode_Click");
+                Assert.True(TestUtil.WaitFor(() => state.Text.StartsWith("已连接(") && !form.UpdateAdjState, 15000));
+
+                TestUtil.Click(form, "BtnOpenDebugMode", "BtnOpenDebugMode_Click");
+                Assert.True(TestUtil.WaitFor(() => state.Text == "未连接", 10000));
+                TestUtil.WaitFor(() => false, 5000);
+                Assert.Equal("未连接", state.Text);
+                Assert.False(form.DpmDevice.IsConnect());
+
+                TestUtil.Click(form, "BtnOpenDebugMode", "BtnOpenDebugMode_Click");
+                Assert.True(TestUtil.WaitFor(() => state.Text.StartsWith("已连接("), 15000));
+
+                TestUtil.StopReader(reader);
+                Assert.True(TestUtil.WaitFor(() => state.Text == "未连接", 10000));
+            }
+            finally
+            {
+                TestUtil.CloseMain(form);
+                TestUtil.StopReader(reader);
+            }
+        }
+    }
+}
