@@ -30,8 +30,11 @@ namespace DpmTool.Tests
                 TestUtil.Click(form, "BtnOpenDebugMode", "BtnOpenDebugMode_Click");
                 Assert.True(TestUtil.WaitFor(() => state.Text.StartsWith("已连接("), 15000));
 
+                TestUtil.Settle(form);
                 TestUtil.StopReader(reader);
                 Assert.True(TestUtil.WaitFor(() => state.Text == "未连接", 10000));
+                reader = TestUtil.StartReader("KB-0002");
+                Assert.True(TestUtil.WaitFor(() => state.Text.StartsWith("已连接("), 15000));
             }
             finally
             {

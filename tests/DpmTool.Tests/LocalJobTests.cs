@@ -120,6 +120,40 @@ namespace DpmTool.Tests
         }
 
         [Fact]
+        public void CmdToolIsOffUnlinkedAndTakesCaughtAddonKey()
+        {
+            FormMain form = TestUtil.ShowMain();
+            Timer timer = new Timer();
+            try
+            {
+                TestUtil.Call(form, "命令配置工具ToolStripMenuItem_Click", null, EventArgs.Empty);
+                Form tool = TestUtil.Get<Form>(form, "FormCMD_Tool");
+                Application.DoEvents();
+                Assert.False(TestUtil.Get<Button>(tool, "BtnSend").Enabled);
+                TestUtil.Get<TextBox>(tool, "TxbType").Text = "09";
+                TestUtil.Get<TextBox>(tool, "TxbAddr").Text = "0010";
+                timer.Interval = 200;
+                timer.Tick += delegate
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "AddonKeySet").ToList())
+                    {
+                        TestUtil.Call(f, "AddonKeySet_KeyDown", f, new KeyEventArgs(Keys.A | Keys.Control | Keys.Shift));
+                        TestUtil.Call(f, "BtnOk_Click", null, EventArgs.Empty);
+                    }
+                };
+                timer.Start();
+                TestUtil.Call(tool, "BtnAddonKey_Click", null, EventArgs.Empty);
+                Assert.Equal("03 04", TestUtil.Get<TextBox>(tool, "TxbData").Text);
+                Assert.StartsWith("7E 00 09 02 00 10 03 04", TestUtil.Get<TextBox>(tool, "TxbCMD").Text);
+            }
+            finally
+            {
+                timer.Dispose();
+                TestUtil.CloseMain(form);
+            }
+        }
+
+        [Fact]
         public void SettingCommandIsBuiltWithItsCrcAndAckIsChecked()
         {
             Assert.Equal(new byte[] { 0x7E, 0x00, 0x09, 0x01, 0x00, 0xCC, 0x01, 0x9D, 0xD0 },

@@ -30,6 +30,7 @@ namespace DpmTool.Tests
         {
             Form = TestUtil.ShowMain();
             Assert.True(TestUtil.WaitFor(() => Text("LabDeviceState").StartsWith("已连接(") && !Form.UpdateAdjState, 20000));
+            TestUtil.Settle(Form);
         }
 
         public void Dispose()
@@ -99,6 +100,47 @@ namespace DpmTool.Tests
         }
 
         [Fact]
+        public void ClosedBarcodeTypesMakeReadsFailUntilDefaultsReturn()
+        {
+            TestUtil.Call(Form, "编码和码制选择ToolStripMenuItem_Click", null, EventArgs.Empty);
+            FormBarcodeType types = TestUtil.Get<FormBarcodeType>(Form, "FormBarcodeSwitch");
+            TestUtil.Call(types, "BtnCloseAllBarcodeType_Click", null, EventArgs.Empty);
+            Assert.True(TestUtil.WaitFor(() => (Form.DeviceParaRead[0x2E] & 1) == 0, 5000));
+            TestUtil.Settle(Form);
+            int count = int.Parse(Text("LabTrigCount"));
+            string success = Text("LabDecodeSuccessCount");
+            TestUtil.Click(Form, "BtnTrigTypeByPC", "BtnTrigTypeByPC_MouseClick");
+            Assert.True(TestUtil.WaitFor(() => int.Parse(Text("LabTrigCount")) > count, 5000));
+            TestUtil.Settle(Form);
+            Assert.Equal(success, Text("LabDecodeSuccessCount"));
+
+            TestUtil.Call(types, "BtnOpenDefaultBarcodeType_Click", null, EventArgs.Empty);
+            Assert.True(TestUtil.WaitFor(() => (Form.DeviceParaRead[0x2E] & 1) == 1, 5000));
+            TestUtil.Settle(Form);
+            TestUtil.Click(Form, "BtnTrigTypeByPC", "BtnTrigTypeByPC_MouseClick");
+            Assert.True(TestUtil.WaitFor(() => Text("LabDecodeSuccessCount") != success, 5000));
+        }
+
+        [Fact]
+        public void CfgFileOpenedWhileLinkedIsImportedIntoReader()
+        {
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "dpmtool-import.cfg");
+            System.IO.File.Delete(path);
+            List<string> captions = new List<string>();
+            using (TestUtil.AnswerDialogs(captions, "OK", path))
+            {
+                Form.DeviceParaRead[0xC8] = 61;
+                TestUtil.Call(Form, "保存设置ToolStripMenuItem_Click", null, EventArgs.Empty);
+                Form.DeviceParaRead[0xC8] = 32;
+                TestUtil.Call(Form, "打开配置ToolStripMenuItem_Click", null, EventArgs.Empty);
+            }
+            Assert.Equal(new[] { "注意" }, captions);
+            Assert.True(TestUtil.WaitFor(() => Text("LabDeviceState") == "未连接", 10000));
+            Assert.True(TestUtil.WaitFor(() => Text("LabDeviceState").StartsWith("已连接(") && !Form.UpdateAdjState, 20000));
+            Assert.Equal(61, TestUtil.Get<TrackBar>(Form, "TrbGlbGain").Value);
+        }
+
+        [Fact]
         public void CmdToolSendsSettingCommandAndShowsReply()
         {
             TestUtil.Call(Form, "命令配置工具ToolStripMenuItem_Click", null, EventArgs.Empty);
@@ -121,7 +163,12 @@ namespace DpmTool.Tests
             TestUtil.Call(Form, "触发指令配置ToolStripMenuItem_Click", null, EventArgs.Empty);
             ExtraState state = TestUtil.Get<ExtraState>(Form, "FormExtraState");
             FormEditTrigCMD edit = TestUtil.Get<FormEditTrigCMD>(Form, "EditTrigCMD");
-            Func<string, bool> shows = s => TestUtil.WaitFor(() => TestUtil.Get<string>(state, "ExtriTrigStr") == s, 5000);
+            Func<string, bool> shows = s =>
+            {
+                TestUtil.Settle(Form);
+                Form.SendReadBackCMD();
+                return TestUtil.WaitFor(() => TestUtil.Get<string>(state, "ExtriTrigStr") == s, 5000);
+            };
 
             Assert.True(edit.SetTrigCMD("41 42 43", true));
             Assert.True(shows("0x41 0x42 0x43"));

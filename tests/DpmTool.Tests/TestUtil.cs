@@ -43,6 +43,20 @@ namespace DpmTool.Tests
             return cond();
         }
 
+        /// <summary>
+        /// 等到0.5秒内没有新的帧
+        /// </summary>
+        public static void Settle(FormMain form)
+        {
+            long frames;
+            do
+            {
+                frames = Get<long>(form, "FrameCount");
+                WaitFor(() => false, 500);
+            }
+            while (frames != Get<long>(form, "FrameCount"));
+        }
+
         public static FormMain ShowMain()
         {
             FormMain form = new FormMain();
