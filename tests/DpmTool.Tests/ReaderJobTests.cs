@@ -60,7 +60,7 @@ namespace DpmTool.Tests
             Assert.Equal(Text("LabBarcodeData") == "20261215" ? "EAN8" : "DM", Text("LabBarcodeType"));
             Assert.Equal(Text("LabBarcodeData").Length.ToString(), Text("LabBarcodeLen"));
             Assert.Equal(count + 1, int.Parse(Text("LabTrigCount")));
-            Assert.Equal(1, TestUtil.Get<Chart>(Form, "ChartDecodeTime").Series[0].Points.Count);
+            Assert.Single(TestUtil.Get<Chart>(Form, "ChartDecodeTime").Series[0].Points);
             Assert.Equal(new System.Drawing.Size(376, 240), TestUtil.Get<Panel>(Form, "PanImage").BackgroundImage.Size);
         }
 
