@@ -335,7 +335,7 @@ namespace HJ_AutoConectDevice
         }
 
         /// <summary>
-        /// 打开串口发送回读命令, 应答以数据头开始则返回打开的串口
+        /// 打开串口发送回读命令, 限定时间内读到数据头则返回打开的串口
         /// </summary>
         SerialPort ProbePort(string port, int baud, out byte[] answer)
         {
@@ -351,24 +351,28 @@ namespace HJ_AutoConectDevice
                 com.Write(ReadBackCMD, 0, ReadBackCMD.Length);
 
                 byte[] buf = new byte[64 * 1024];
-                int len = 0;
                 DateTime endTime = DateTime.Now.AddMilliseconds(PROBE_TIME);
-                while (len < 4 && DateTime.Now < endTime)
+                while (DateTime.Now < endTime)
                 {
+                    int len = 0;
                     try
                     {
-                        len += com.Read(buf, len, buf.Length - len);
+                        len = com.Read(buf, 0, buf.Length);
                     }
                     catch (TimeoutException)
                     {
                     }
-                }
-                if (len >= 4 && buf[0] == DataHeaderFlag[0] && buf[1] == DataHeaderFlag[1]
-                    && buf[2] == DataHeaderFlag[2] && buf[3] == DataHeaderFlag[3])
-                {
-                    answer = new byte[len];
-                    Array.Copy(buf, answer, len);
-                    return com;
+                    //设备可能正在发送图像流, 从读到的数据头开始交出
+                    for (int i = 0; i + 4 <= len; i++)
+                    {
+                        if (buf[i] == DataHeaderFlag[0] && buf[i + 1] == DataHeaderFlag[1]
+                            && buf[i + 2] == DataHeaderFlag[2] && buf[i + 3] == DataHeaderFlag[3])
+                        {
+                            answer = new byte[len - i];
+                            Array.Copy(buf, i, answer, 0, answer.Length);
+                            return com;
+                        }
+                    }
                 }
             }
             catch (Exception)

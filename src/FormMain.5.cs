@@ -60,7 +60,7 @@ namespace 合杰DPM设备配置工具Winform
         bool IsCopyToDataP = true;
         bool IsReadyDataP = false;
         bool IsReadyDataN = false;
-        Semaphore SemDataOk = new Semaphore(0, 2);
+        Semaphore SemDataOk = new Semaphore(0, int.MaxValue);
         Thread ThreadDataProc;
         bool is_stop = false;
         bool is_get_rawimg = false;

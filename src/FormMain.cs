@@ -672,7 +672,7 @@ namespace 合杰DPM设备配置工具Winform
                                 {
                                     Directory.CreateDirectory(ImageSaveFolderPath);
                                 }
-                                SaveImg.Save(ImageSaveFolderPath + "\\" + FrameCount.ToString() + ".jpg", ImageFormat.Jpeg);
+                                SaveImg.Save(Path.Combine(ImageSaveFolderPath, FrameCount.ToString() + ".jpg"), ImageFormat.Jpeg);
                             }
                         }
                     }

@@ -9,5 +9,4 @@ export MONO_PATH="$stubs/Chart/bin/Release/net48:$stubs/Management/bin/Release/n
 export LD_PRELOAD="$stubs/native/libttyshim.so"
 export LD_LIBRARY_PATH="$stubs/native${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}"
 export DPM_READER="$stubs/DpmReader/bin/Release/net48/DpmReader.exe"
-export MONO_IOMAP=all
 export FONTCONFIG_FILE="$stubs/fonts.conf"

@@ -1,7 +1,7 @@
 // Stand-in for the DPM barcode reader, used here because no reader can be attached to this machine.
 // It shows a USB virtual COM port (a pseudo-terminal linked as /dev/ttyACM<n>), answers the tool's
-// protocol with frames computed from its parameter block and the texts given on the command line,
-// and with --keyboard starts as a USB keyboard reader woken by the lock key (FIFO from the user32 stand-in).
+// protocol with frames computed from its parameter block and the texts given on the command line
+// (in debug mode a live stream of about 10 frames a second; a trigger makes the next one a read), and with --keyboard starts as a USB keyboard reader woken by the lock key (FIFO from the user32 stand-in).
 // Run: mono DpmReader.exe [--keyboard] [text ...]   SIGUSR1 = unplug and plug in again.
 using System;
 using System.Collections.Generic;
@@ -57,7 +57,8 @@ namespace DpmReader_n
         static int master = -1;
         static string link, ptyPath;
         static bool debugMode, rawImage;
-        static volatile bool restartWanted;
+        static volatile bool restartWanted, readWanted;
+        static int template;
         static uint frameCount, deviceId;
         static string fifoPath;
 
@@ -83,6 +84,7 @@ namespace DpmReader_n
             StartThread(KeyboardLoop);
             StartThread(ReadLoop);
             StartThread(AutoTriggerLoop);
+            StartThread(StreamLoop);
 
             UnixSignal[] signals = { new UnixSignal(Signum.SIGINT), new UnixSignal(Signum.SIGTERM), new UnixSignal(Signum.SIGUSR1) };
             while (true)
@@ -246,10 +248,8 @@ namespace DpmReader_n
         {
             lock (gate)
             {
-                if (master < 0) return false;
+                if (!ToolOpen()) return false;
                 PollFd[] p = { new PollFd { fd = master, events = POLLOUT } };
-                poll(p, (UIntPtr)1, 0);
-                if ((p[0].revents & POLLHUP) != 0) return false;
                 GCHandle h = GCHandle.Alloc(msg, GCHandleType.Pinned);
                 int off = 0;
                 DateTime deadline = DateTime.Now.AddSeconds(3);
@@ -270,6 +270,12 @@ namespace DpmReader_n
                 return off == msg.Length;
             }
         }
+        static bool ToolOpen()
+        {
+            PollFd[] p = { new PollFd { fd = master, events = POLLOUT } };
+            return master >= 0 && poll(p, (UIntPtr)1, 0) >= 0 && (p[0].revents & POLLHUP) == 0;
+        }
+
         // Waits (up to 1 s) until the tool has read all of the message, so the next one starts a new chunk.
         static void WaitDrained()
         {
@@ -466,11 +472,7 @@ namespace DpmReader_n
                 }
                 else Log("setting command type 0x" + type.ToString("X2") + " not known, answered only");
                 Send(reply);
-                if (trigger)
-                {
-                    if (debugMode) SendFrame(0, true, "trigger");
-                    else Log("normal mode: no frame");
-                }
+                if (trigger) readWanted = debugMode;
             }
         }
 
@@ -552,13 +554,16 @@ namespace DpmReader_n
             lock (gate)
             {
                 if (master < 0) return;
+                bool loop = (block[0xF0] & 0x03) == 1;
+                if (!loop) template = 0;
+                else if (decode) template = template % 3 + 1;
                 string text = texts.Count > 0 ? texts[nextText % texts.Count] : null;
                 if (decode && texts.Count > 0) nextText++;
                 int type = text == null ? DM : TypeOf(text);
                 var sw = Stopwatch.StartNew();
                 int w, h;
                 int[] corners;
-                byte[] img = Render(text, type, out w, out h, out corners);
+                byte[] img = Render(text, type, template, out w, out h, out corners);
                 bool read = decode && text != null;
                 if (read && (block[EnableByte(type)] & 1) == 0)
                 {
@@ -566,7 +571,7 @@ namespace DpmReader_n
                     read = false;
                 }
                 byte[] code = read ? Encoding.UTF8.GetBytes(text) : new byte[0];
-                uint time = (uint)sw.ElapsedMilliseconds + (read ? (uint)(8 + code.Length * 3 + block[0x11] / 8) : (block[0xC1] > 0 ? block[0xC1] * 10u : 400u));
+                uint time = !decode ? 0 : (uint)sw.ElapsedMilliseconds + (read ? (uint)(8 + code.Length * 3 + block[0x11] / 8) : (block[0xC1] > 0 ? block[0xC1] * 10u : 400u));
 
                 int size = 64 + 256 + code.Length + img.Length + (read ? 32 : 0) + 4;
                 byte[] f = new byte[size];
@@ -583,7 +588,7 @@ namespace DpmReader_n
                 PutU32(f, 32, action);
                 PutU32(f, 36, deviceId);
                 f[40] = (byte)(read ? 1 : 0);
-                f[41] = (byte)(block[0xC9] & 0x0F);
+                f[41] = (byte)template;
                 int p = 64;
                 Array.Copy(block, 0, f, p, 256); p += 256;
                 Array.Copy(code, 0, f, p, code.Length); p += code.Length;
@@ -596,10 +601,10 @@ namespace DpmReader_n
                 Array.Copy(EndFlag, 0, f, p, 4);
                 PutU32(f, 4, Crc32(f, 8, 64));
                 frameCount++;
-                if (Send(f))
+                if (Send(f) && why != "stream")
                     Log("frame sent (" + why + "): " + w + "x" + h + ", " + f.Length + " bytes, "
                         + (read ? "barcode \"" + text + "\" " + TypeName(type) : "no barcode") + ", " + time + " ms");
-                else if (why != "auto") Log("frame not sent (" + why + "): port not open by the tool");
+                else if (why != "stream" && master >= 0) Log("frame not sent (" + why + "): port not open by the tool");
             }
         }
 
@@ -612,7 +617,25 @@ namespace DpmReader_n
                 Thread.Sleep(ms);
                 lock (gate)
                 {
-                    if (debugMode && master >= 0 && (block[0] & 3) == 2) SendFrame(0, true, "auto");
+                    if (debugMode && master >= 0 && (block[0] & 3) == 2) readWanted = true;
+                }
+            }
+        }
+
+        static void StreamLoop()
+        {
+            DateTime next = DateTime.Now;
+            while (true)
+            {
+                next = next.AddMilliseconds(100);
+                if (next > DateTime.Now) Thread.Sleep(next - DateTime.Now);
+                else next = DateTime.Now;
+                lock (gate)
+                {
+                    if (!debugMode || rawImage || !ToolOpen()) continue;
+                    bool decode = readWanted;
+                    readWanted = false;
+                    SendFrame(0, decode, decode ? "read" : "stream");
                 }
             }
         }
@@ -678,16 +701,17 @@ namespace DpmReader_n
             return m;
         }
 
-        // 8-bit grey image from the block: size, light/exposure/gain, ROI, mirror, inverse.
-        static byte[] Render(string text, int type, out int w, out int h, out int[] corners)
+        // 8-bit grey image from the block: size, light/exposure/gain/LED (template t's slots when t > 0), ROI, mirror, inverse.
+        static byte[] Render(string text, int type, int t, out int w, out int h, out int[] corners)
         {
             int k = block[0x1F] & 0x0F;
             int div = rawImage ? 1 : (k >= 1 && k <= 4 ? 1 << (k - 1) : 2);
             w = 752 / div;
             h = 480 / div;
-            int light = (block[0] & 0x0C) == 0 ? 0 : block[4];
-            int bg = Math.Max(15, Math.Min(225, 40 + block[0x11] * block[0xC8] / 48 + light / 3 + block[0x15] / 4));
-            int dark = bg / 4, bright = Math.Min(255, bg + 25), noise = 3 + block[0xC8] / 16;
+            int exposure = t > 0 ? block[0xF3 + t] : block[0x11], gain = t > 0 ? block[0xF0 + t] : block[0xC8], led = t > 0 ? block[0xF9 + t] : block[0x15];
+            int light = (block[0] & 0x0C) == 0 ? 0 : t > 0 ? block[0xF6 + t] : block[4];
+            int bg = Math.Max(15, Math.Min(225, 40 + exposure * gain / 48 + light / 3 + led / 4));
+            int dark = bg / 4, bright = Math.Min(255, bg + 25), noise = 3 + gain / 16;
 
             int ax = 0, ay = 0, aw = 752, ah = 480;
             if ((block[0xD8] & 1) != 0)

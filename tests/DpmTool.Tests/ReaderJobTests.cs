@@ -43,8 +43,16 @@ namespace DpmTool.Tests
             return TestUtil.Get<Control>(Form, name).Text;
         }
 
+        void SetGain(int value)
+        {
+            TestUtil.Get<TrackBar>(Form, "TrbGlbGain").Value = value;
+            TestUtil.Call(Form, "TrbGlbGain_MouseUp", null, null);
+            Assert.True(TestUtil.WaitFor(() => Form.DeviceParaRead[0xC8] == value, 5000));
+        }
+
         void Refresh()
         {
+            TestUtil.Settle(Form);
             Form.UpdateAdjState = true;
             Form.SendReadBackCMD();
             Assert.True(TestUtil.WaitFor(() => !Form.UpdateAdjState, 5000));
@@ -53,13 +61,14 @@ namespace DpmTool.Tests
         [Fact]
         public void TriggerYieldsDecodedFrameWithImage()
         {
-            int count = int.Parse(Text("LabTrigCount"));
+            int count = TestUtil.Get<int>(Form, "DecodeSuccessCount");
             TestUtil.Click(Form, "BtnTrigTypeByPC", "BtnTrigTypeByPC_MouseClick");
-            Assert.True(TestUtil.WaitFor(() => Text("LabDecodeSuccessCount") != "0", 5000));
+            Assert.True(TestUtil.WaitFor(() => Text("LabBarcodeData") != "", 5000));
+            TestUtil.Settle(Form);
             Assert.Contains(Text("LabBarcodeData"), new[] { "DPM-0001-A", "20261215" });
             Assert.Equal(Text("LabBarcodeData") == "20261215" ? "EAN8" : "DM", Text("LabBarcodeType"));
             Assert.Equal(Text("LabBarcodeData").Length.ToString(), Text("LabBarcodeLen"));
-            Assert.Equal(count + 1, int.Parse(Text("LabTrigCount")));
+            Assert.Equal(count + 1, TestUtil.Get<int>(Form, "DecodeSuccessCount"));
             Assert.Single(TestUtil.Get<Chart>(Form, "ChartDecodeTime").Series[0].Points);
             Assert.Equal(new System.Drawing.Size(376, 240), TestUtil.Get<Panel>(Form, "PanImage").BackgroundImage.Size);
         }
@@ -70,11 +79,11 @@ namespace DpmTool.Tests
             TestUtil.Get<TextBox>(Form, "TxbAutoModeInverse").Text = "200";
             TestUtil.Click(Form, "BtnAutoModeInverse", "BtnAutoModeInverse_MouseClick");
             TestUtil.Get<RadioButton>(Form, "ChbTrigTypeByAuto").Checked = true;
-            int count = int.Parse(Text("LabTrigCount"));
+            int count = TestUtil.Get<int>(Form, "DecodeSuccessCount");
             TestUtil.WaitFor(() => false, 2000);
-            int frames = int.Parse(Text("LabTrigCount")) - count;
+            int reads = TestUtil.Get<int>(Form, "DecodeSuccessCount") - count;
             TestUtil.Get<RadioButton>(Form, "ChbTrigTypeByExit").Checked = true;
-            Assert.InRange(frames, 6, 14);
+            Assert.InRange(reads, 6, 14);
             Assert.Equal(2, Form.DeviceParaRead[5]);
         }
 
@@ -82,8 +91,7 @@ namespace DpmTool.Tests
         public void GainChangeReachesReaderAndFactoryResetBringsItBack()
         {
             TrackBar gain = TestUtil.Get<TrackBar>(Form, "TrbGlbGain");
-            gain.Value = 50;
-            TestUtil.Call(Form, "TrbGlbGain_MouseUp", null, null);
+            SetGain(50);
             Form.DeviceParaRead[0xC8] = 0;
             Refresh();
             Assert.Equal(50, gain.Value);
@@ -107,10 +115,10 @@ namespace DpmTool.Tests
             TestUtil.Call(types, "BtnCloseAllBarcodeType_Click", null, EventArgs.Empty);
             Assert.True(TestUtil.WaitFor(() => (Form.DeviceParaRead[0x2E] & 1) == 0, 5000));
             TestUtil.Settle(Form);
-            int count = int.Parse(Text("LabTrigCount"));
+            int count = TestUtil.Get<int>(Form, "ImageTrigCount");
             string success = Text("LabDecodeSuccessCount");
             TestUtil.Click(Form, "BtnTrigTypeByPC", "BtnTrigTypeByPC_MouseClick");
-            Assert.True(TestUtil.WaitFor(() => int.Parse(Text("LabTrigCount")) > count, 5000));
+            Assert.True(TestUtil.WaitFor(() => TestUtil.Get<int>(Form, "ImageTrigCount") > count, 5000));
             TestUtil.Settle(Form);
             Assert.Equal(success, Text("LabDecodeSuccessCount"));
 
@@ -129,9 +137,9 @@ namespace DpmTool.Tests
             List<string> captions = new List<string>();
             using (TestUtil.AnswerDialogs(captions, "OK", path))
             {
-                Form.DeviceParaRead[0xC8] = 61;
+                SetGain(61);
                 TestUtil.Call(Form, "保存设置ToolStripMenuItem_Click", null, EventArgs.Empty);
-                Form.DeviceParaRead[0xC8] = 32;
+                SetGain(32);
                 TestUtil.Call(Form, "打开配置ToolStripMenuItem_Click", null, EventArgs.Empty);
             }
             Assert.Equal(new[] { "注意" }, captions);

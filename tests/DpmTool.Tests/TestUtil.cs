@@ -38,23 +38,18 @@ namespace DpmTool.Tests
                 {
                     return true;
                 }
-                Thread.Sleep(20);
+                Thread.Sleep(2);
             }
             return cond();
         }
 
         /// <summary>
-        /// 等到0.5秒内没有新的帧
+        /// 等到又处理了三帧
         /// </summary>
         public static void Settle(FormMain form)
         {
-            long frames;
-            do
-            {
-                frames = Get<long>(form, "FrameCount");
-                WaitFor(() => false, 500);
-            }
-            while (frames != Get<long>(form, "FrameCount"));
+            long frames = Get<long>(form, "FrameCount");
+            WaitFor(() => Get<long>(form, "FrameCount") >= frames + 3, 5000);
         }
 
         public static FormMain ShowMain()
