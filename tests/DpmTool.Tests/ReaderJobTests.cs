@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Xunit;
@@ -41,6 +44,16 @@ namespace DpmTool.Tests
         string Text(string name)
         {
             return TestUtil.Get<Control>(Form, name).Text;
+        }
+
+        byte Para(int index)
+        {
+            return Form.DeviceParaRead[index];
+        }
+
+        static bool Shows(Func<bool> cond)
+        {
+            return TestUtil.WaitFor(cond, 5000);
         }
 
         void SetGain(int value)
@@ -219,6 +232,227 @@ namespace DpmTool.Tests
             ComboBox ports = TestUtil.Get<ComboBox>(setting, "CobSelectUart");
             Assert.Contains(ports.Items.Cast<object>(), item => item.ToString().Contains("/dev/ttyACM"));
             Assert.Equal("115200", TestUtil.Get<ComboBox>(setting, "CobDeviceBaudRate").Text);
+        }
+
+        [Fact]
+        public void RoiSelectionIsWrittenClosedAndTooSmallIsRefused()
+        {
+            Control pan = TestUtil.Get<Control>(Form, "PanImage");
+            Action<int, int> select = (x1, y1) =>
+            {
+                TestUtil.Click(Form, "BtnImageRoiSet", "BtnImageRoiSet_MouseClick");
+                TestUtil.Call(Form, "PanImage_MouseDown", pan, new MouseEventArgs(MouseButtons.Left, 1, 20, 20, 0));
+                TestUtil.Call(Form, "PanImage_MouseMove", pan, new MouseEventArgs(MouseButtons.Left, 0, x1, y1, 0));
+                TestUtil.Call(Form, "PanImage_MouseUp", pan, new MouseEventArgs(MouseButtons.Left, 1, x1, y1, 0));
+                TestUtil.Call(Form, "PanImage_DoubleClick", pan, EventArgs.Empty);
+            };
+            select(120, 100);
+            Assert.True(Shows(() => (Para(0xD8) & 1) == 1 && Text("LabImageROIMode") == "打开"));
+            Assert.Equal(new byte[] { (40 + 380) / 8, (40 + 160) / 8, 202 / 8, 162 / 8 }, Form.DeviceParaRead.Skip(0xD4).Take(4).ToArray());
+
+            TestUtil.Call(Form, "BtnImageRoiCancel_Click", null, EventArgs.Empty);
+            Assert.True(Shows(() => (Para(0xD8) & 1) == 0 && Text("LabImageROIMode") == "关闭"));
+
+            List<string> captions = new List<string>();
+            using (TestUtil.AnswerDialogs(captions, "OK", null))
+            {
+                select(30, 30);
+            }
+            Assert.Equal(new[] { "提示" }, captions);
+            TestUtil.Settle(Form);
+            Assert.Equal(202 / 8, Para(0xD6));
+        }
+
+        [Fact]
+        public void TemplatesStoreRecallAndCycleWithTheirLight()
+        {
+            int[] light = { 0, 50, 90 };
+            List<string> captions = new List<string>();
+            Action<int, int, int, int> sliders = (l, exp, gain, led) =>
+            {
+                TestUtil.Get<TrackBar>(Form, "TrbWhileLight").Value = l;
+                TestUtil.Get<TrackBar>(Form, "TrbExpTime").Value = exp;
+                TestUtil.Get<TrackBar>(Form, "TrbGlbGain").Value = gain;
+                TestUtil.Get<TrackBar>(Form, "TrbExtraLED").Value = led;
+            };
+            for (int t = 1; t <= 3; t++)
+            {
+                sliders(light[t - 1], 90 + t, 20 + t, 30 + t);
+                using (TestUtil.AnswerDialogs(captions, "OK", null))
+                {
+                    TestUtil.Call(Form, "BtnSavePara" + t + "_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                }
+                Assert.True(Shows(() => Para(0xF6 + t) == (byte)(light[t - 1] * 2.55) && Para(0xF3 + t) == 90 + t
+                    && Para(0xF0 + t) == 20 + t && Para(0xF9 + t) == 30 + t));
+                TestUtil.Settle(Form);
+            }
+            Assert.Equal(3, captions.Count);
+
+            sliders(1, 1, 1, 1);
+            TestUtil.Call(Form, "BtnSavePara2_MouseDown", null, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
+            Assert.Equal(new[] { 50, 92, 22, 32 }, new[] { "TrbWhileLight", "TrbExpTime", "TrbGlbGain", "TrbExtraLED" }.Select(n => TestUtil.Get<TrackBar>(Form, n).Value));
+            Assert.True(Shows(() => Para(0x04) == 127 && Para(0xC8) == 22 && Para(0x15) == 32), Para(0x04) + " " + Para(0xC8) + " " + Para(0x15));
+            TestUtil.Settle(Form);
+
+            TestUtil.Get<CheckBox>(Form, "ChbEnableModeCustom").Checked = true;
+            Assert.True(Shows(() => (Para(0xF0) & 3) == 1));
+            int level = -1;
+            for (int t = 1; t <= 3; t++)
+            {
+                int count = TestUtil.Get<int>(Form, "DecodeSuccessCount");
+                TestUtil.Click(Form, "BtnTrigTypeByPC", "BtnTrigTypeByPC_MouseClick");
+                Assert.True(Shows(() => TestUtil.Get<int>(Form, "DecodeSuccessCount") > count && Text("LabCurrentModeNum") == t.ToString()));
+                TestUtil.Settle(Form);
+                Assert.Equal(t.ToString(), Text("LabCurrentModeNum"));
+                int now = ((Bitmap)TestUtil.Get<Panel>(Form, "PanImage").BackgroundImage).GetPixel(4, 120).R;
+                Assert.True(now > level + 20, now + " after " + level);
+                level = now;
+            }
+            Assert.Equal("100.0%", Text("LabDecodeProportion"));
+            TestUtil.Get<CheckBox>(Form, "ChbEnableModeCustom").Checked = false;
+            Assert.True(Shows(() => (Para(0xF0) & 3) == 0));
+        }
+
+        [Fact]
+        public void LightTogglesAndBaudRateReachReaderAndShowInState()
+        {
+            TestUtil.Call(Form, "PanRedLight_Click", null, EventArgs.Empty);
+            Assert.True(Shows(() => (Para(0) & 0x30) == 0 && Text("LabRedLightState") == "关闭"));
+            TestUtil.Call(Form, "PanWhiteLight_Click", null, EventArgs.Empty);
+            Assert.True(Shows(() => (Para(0) & 0x0C) == 0 && Text("LabWhiteLightState") == "关闭:0%"));
+            TestUtil.Call(Form, "PanRedLight_Click", null, EventArgs.Empty);
+            Assert.True(Shows(() => (Para(0) & 0x30) == 0x10 && Text("LabRedLightState") == "正常"));
+            TestUtil.Call(Form, "PanWhiteLight_Click", null, EventArgs.Empty);
+            Assert.True(Shows(() => (Para(0) & 0x0C) == 0x04 && Text("LabWhiteLightState") == "正常:51%"));
+
+            ComboBox baud = TestUtil.Get<ComboBox>(Form, "CobBaudrateSet");
+            baud.SelectedIndex = baud.Items.IndexOf("9600");
+            Assert.True(Shows(() => Para(0x2A) == 0x60 && Para(0x2B) == 0 && Text("LabBaudrateState") == "9600"));
+            TestUtil.Settle(Form);
+            baud.SelectedIndex = baud.Items.IndexOf("115200");
+            Assert.True(Shows(() => Para(0x2A) == 0x80 && Para(0x2B) == 0x04 && Text("LabBaudrateState") == "115200"));
+        }
+
+        [Fact]
+        public void SavedValueOutlivesRestartAndUserCopyComesBack()
+        {
+            SetGain(44);
+            TestUtil.Click(Form, "BtnSaveNow", "BtnSaveNow_MouseClick");
+            TestUtil.Settle(Form);
+            TestUtil.Click(Form, "BtnRestartDevice", "BtnRestartDevice_MouseClick");
+            Assert.True(TestUtil.WaitFor(() => Text("LabDeviceState") == "未连接", 10000));
+            Assert.True(TestUtil.WaitFor(() => Text("LabDeviceState").StartsWith("已连接(") && !Form.UpdateAdjState, 20000));
+            Assert.Equal(44, TestUtil.Get<TrackBar>(Form, "TrbGlbGain").Value);
+
+            TestUtil.Click(Form, "BtnSaveToUser", "BtnSaveToUser_MouseClick");
+            TestUtil.Settle(Form);
+            SetGain(50);
+            TestUtil.Settle(Form);
+            List<string> captions = new List<string>();
+            using (TestUtil.AnswerDialogs(captions, "Yes", null))
+            {
+                TestUtil.Click(Form, "BtnRecoverUser", "BtnRecoverUser_MouseClick");
+            }
+            Assert.Equal(new[] { "提示" }, captions);
+            Assert.True(Shows(() => Para(0xC8) == 44));
+        }
+
+        [Fact]
+        public void ImageOptionsAndSizeReachReaderAndNextImageHasTheSize()
+        {
+            string[] boxes = { "ChbImageMirror", "ChbImageInverse", "ChbContrastEnhance", "ChbEqualizeHist" };
+            int[] bits = { 0x01, 0x04, 0x08, 0x20 };
+            foreach (bool on in new[] { true, false })
+            {
+                for (int i = 0; i < boxes.Length; i++)
+                {
+                    TestUtil.Get<CheckBox>(Form, boxes[i]).Checked = on;
+                    Assert.True(Shows(() => ((Para(9) & bits[i]) != 0) == on));
+                    TestUtil.Settle(Form);
+                }
+            }
+            Assert.Equal(0, Para(9) & 0x2D);
+
+            ComboBox size = TestUtil.Get<ComboBox>(Form, "CobImageSizeSel");
+            Panel image = TestUtil.Get<Panel>(Form, "PanImage");
+            size.SelectedIndex = 0;
+            Assert.True(Shows(() => (Para(0x1F) & 0x0F) == 1 && image.BackgroundImage.Size == new Size(752, 480)));
+            TestUtil.Settle(Form);
+            size.SelectedIndex = 1;
+            Assert.True(Shows(() => (Para(0x1F) & 0x0F) == 2 && image.BackgroundImage.Size == new Size(376, 240)));
+        }
+
+        [Fact]
+        public void DpmModeAndTimeoutReachReaderAndAutoTrainingSteps()
+        {
+            TestUtil.Call(Form, "dPM高级设置ToolStripMenuItem_Click", null, EventArgs.Empty);
+            FormDPM_Advance dpm = TestUtil.Get<FormDPM_Advance>(Form, "FormDPM_AdvanceSetting");
+            TestUtil.Get<RadioButton>(dpm, "RdbDpmMode4").Checked = true;
+            Assert.True(Shows(() => (Para(0xC9) & 0x0F) == 4));
+            TestUtil.Settle(Form);
+            TextBox timeout = TestUtil.Get<TextBox>(dpm, "TxbDecodeTimeout");
+            timeout.Text = "50";
+            TestUtil.Call(dpm, "BtnDecodeTimeout_Click", null, EventArgs.Empty);
+            Assert.True(Shows(() => Para(0xC1) == 50));
+            TestUtil.Call(dpm, "BtnDecodeTimeout_Click", null, EventArgs.Empty);
+            timeout.Text = "300";
+            List<string> captions = new List<string>();
+            using (TestUtil.AnswerDialogs(captions, "OK", null))
+            {
+                TestUtil.Call(dpm, "BtnDecodeTimeout_Click", null, EventArgs.Empty);
+            }
+            Assert.Equal(new[] { "提示" }, captions);
+            TestUtil.Settle(Form);
+            Assert.Equal(50, Para(0xC1));
+
+            TestUtil.Call(dpm, "BtnAutoSelect_Click", null, EventArgs.Empty);
+            Assert.True(Shows(() => (Para(0xC9) & 0x0F) == 1));
+            Assert.True(Shows(() => (Para(0xC9) & 0x0F) == 2));
+            TestUtil.Call(dpm, "BtnAutoSelect_Click", null, EventArgs.Empty);
+        }
+
+        [Fact]
+        public void StatePrefixIsWrittenAndLongHoldTimeRefused()
+        {
+            TestUtil.Call(Form, "连接ToolStripMenuItem_Click", null, EventArgs.Empty);
+            ExtraState state = TestUtil.Get<ExtraState>(Form, "FormExtraState");
+            TestUtil.Get<RadioButton>(state, "RdbAlowChange").Checked = true;
+            TextBox prefix = TestUtil.Get<TextBox>(state, "TxbDataPrefix");
+            prefix.Text = "AB";
+            TestUtil.Call(state, "BtnDataPrefix_Click", null, EventArgs.Empty);
+            Assert.True(Shows(() => Para(0x63) == 'A' && Para(0x64) == 'B' && Para(0x65) == 0));
+
+            TestUtil.Get<TextBox>(state, "TxbTrigKeepTime").Text = "30000";
+            List<string> captions = new List<string>();
+            using (TestUtil.AnswerDialogs(captions, "OK", null))
+            {
+                TestUtil.Call(state, "BtnTrigKeepTime_Click", null, EventArgs.Empty);
+            }
+            Assert.Single(captions);
+            prefix.Text = "";
+            TestUtil.Get<RadioButton>(state, "RdbFleshData").Checked = true;
+            Assert.True(Shows(() => prefix.Text == "AB"));
+            Assert.Equal(10, Para(6));
+        }
+
+        [Fact]
+        public void SavedImagesGoIntoTheChosenFolder()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "dpmtool-images");
+            if (Directory.Exists(dir))
+            {
+                Directory.Delete(dir, true);
+            }
+            Directory.CreateDirectory(dir);
+            typeof(FormMain).GetField("ImageSaveFolderPath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Form, dir);
+            TestUtil.Call(Form, "FormMain_KeyDown", null, new KeyEventArgs(Keys.D | Keys.Control | Keys.Shift));
+            CheckBox save = TestUtil.Get<CheckBox>(Form, "ChbSaveImage");
+            Assert.True(save.Visible);
+            save.Checked = true;
+            Assert.True(Shows(() => Directory.GetFiles(dir).Length >= 3));
+            save.Checked = false;
+            Assert.All(Directory.GetFiles(dir), f => Assert.Matches(@"^\d+\.jpg$", Path.GetFileName(f)));
+            Assert.DoesNotContain(Directory.GetFiles(Path.GetTempPath()), f => Path.GetFileName(f).StartsWith("dpmtool-images"));
         }
     }
 }
