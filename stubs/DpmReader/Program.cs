@@ -1,7 +1,8 @@
 // Stand-in for the DPM barcode reader, used here because no reader can be attached to this machine.
 // It shows a USB virtual COM port (a pseudo-terminal linked as /dev/ttyACM<n>), answers the tool's
 // protocol with frames computed from its parameter block and the texts given on the command line
-// (in debug mode a live stream of about 10 frames a second; a trigger makes the next one a read), and with --keyboard starts as a USB keyboard reader woken by the lock key (FIFO from the user32 stand-in).
+// (in debug mode a live stream of about 10 frames a second; a trigger makes the next one a read),
+// and with --keyboard starts as a USB keyboard reader woken by the lock key (FIFO from the user32 stand-in).
 // Run: mono DpmReader.exe [--keyboard] [text ...]   SIGUSR1 = unplug and plug in again.
 using System;
 using System.Collections.Generic;
@@ -628,7 +629,8 @@ namespace DpmReader_n
             while (true)
             {
                 next = next.AddMilliseconds(100);
-                if (next > DateTime.Now) Thread.Sleep(next - DateTime.Now);
+                TimeSpan wait = next - DateTime.Now;
+                if (wait > TimeSpan.Zero) Thread.Sleep(wait);
                 else next = DateTime.Now;
                 lock (gate)
                 {
