@@ -160,7 +160,7 @@ namespace 合杰DPM设备配置工具Winform
             {
                 // imageScale divides the scaled panel position to get a position on the displayed
                 // bitmap. Later checks override earlier ones. A value of 0x1f0f between 1 and 4
-                // takes the size combo index plus one. A non-raw image on a non-RS232 link always
+                // takes the size combo index plus one. The raw image on a non-RS232 link always
                 // gives 1.
                 int imageScale = 2;
                 if (DpmDevice.IsRS232Connected() && this.is_get_rawimg)

@@ -63,7 +63,7 @@ namespace 合杰DPM设备配置工具Winform
         Semaphore SemDataOk = new Semaphore(0, int.MaxValue);
         Thread ThreadDataProc;
         bool is_stop = false;
-        bool is_get_rawimg = false;
+        bool is_get_rawimg = true;
         #endregion
 
         #region 条码与图像

@@ -8,7 +8,9 @@ rc=$?
 trx=tests/TestResults/result.trx
 [ -f "$trx" ] || { echo "0 passed, 1 failed"; exit 1; }
 passed=$(grep -o '<Counters [^>]*' "$trx" | grep -o ' passed="[0-9]*"' | grep -o '[0-9]*')
-failed=$(grep -o '<Counters [^>]*' "$trx" | grep -o ' failed="[0-9]*"' | grep -o '[0-9]*')
-echo "${passed:-0} passed, ${failed:-0} failed"
-[ "${failed:-0}" = 0 ] && [ "${passed:-0}" -gt 0 ] || rc=1
+# tests that did not run (the test host aborted) count as failed: the .trx holds only those that ran
+total=$(dotnet test tests/DpmTool.Tests --no-build --list-tests | grep -c '^    ')
+failed=$(( total - ${passed:-0} ))
+echo "${passed:-0} passed, $failed failed"
+[ "$failed" = 0 ] && [ "${passed:-0}" -gt 0 ] || rc=1
 exit $rc

@@ -367,8 +367,8 @@ namespace DpmReader_n
             {
                 if (b.Count < 7) return 0;
                 char c = (char)b[6];
-                if (c == '9') RawMode(true);
-                else if (c == 'I') RawMode(false);
+                if (c == 'I') RawMode(true);
+                else if (c == '9') RawMode(false);
                 else if (c == '0') lock (gate) { debugMode = false; block[0xCC] &= 0xFE; Log("232CMD0: left debug mode"); }
                 return 7;
             }
@@ -376,8 +376,8 @@ namespace DpmReader_n
             {
                 if (b.Count < 8) return 0;
                 string s = Encoding.ASCII.GetString(b.GetRange(4, 4).ToArray());
-                if (s == "Next") RawMode(true);
-                else if (s == "Graw") RawMode(false);
+                if (s == "Graw") RawMode(true);
+                else if (s == "Next") RawMode(false);
                 return 8;
             }
             if (b[0] == 'W' || b[0] == 'R')
@@ -718,8 +718,9 @@ namespace DpmReader_n
             int ax = 0, ay = 0, aw = 752, ah = 480;
             if ((block[0xD8] & 1) != 0)
             {
-                ax = Math.Min(block[0xD4] * 8, 736);
-                ay = Math.Min(block[0xD5] * 8, 464);
+                // the tool adds this sensor's offsets (380, 160) to the ROI origin
+                ax = Math.Max(0, Math.Min(block[0xD4] * 8 - 380, 736));
+                ay = Math.Max(0, Math.Min(block[0xD5] * 8 - 160, 464));
                 aw = Math.Min(block[0xD6] * 8, 752 - ax);
                 ah = Math.Min(block[0xD7] * 8, 480 - ay);
                 if (aw < 16 || ah < 16) { ax = ay = 0; aw = 752; ah = 480; }
@@ -747,8 +748,9 @@ namespace DpmReader_n
                     if (inverse) v = 255 - v;
                     img[y * w + (mirror ? w - 1 - x : x)] = (byte)v;
                 }
-            int x0 = cx / div, y0 = cy / div, x1 = (cx + cols * mod) / div - 1, y1 = (cy + rows * mod) / div - 1;
-            if (mirror) { x0 = w - 1 - x0; x1 = w - 1 - x1; }
+            // corners in sensor pixels: the tool divides them by the image scale
+            int x0 = cx, y0 = cy, x1 = cx + cols * mod - 1, y1 = cy + rows * mod - 1;
+            if (mirror) { x0 = 751 - x0; x1 = 751 - x1; }
             corners = new[] { x0, y0, x1, y0, x1, y1, x0, y1 };
             return img;
         }

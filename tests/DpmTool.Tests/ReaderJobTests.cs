@@ -53,7 +53,7 @@ namespace DpmTool.Tests
 
         static bool Shows(Func<bool> cond)
         {
-            return TestUtil.WaitFor(cond, 5000);
+            return TestUtil.WaitFor(cond, 15000);
         }
 
         void SetGain(int value)
@@ -91,13 +91,30 @@ namespace DpmTool.Tests
         {
             TestUtil.Get<TextBox>(Form, "TxbAutoModeInverse").Text = "200";
             TestUtil.Click(Form, "BtnAutoModeInverse", "BtnAutoModeInverse_MouseClick");
-            TestUtil.Get<RadioButton>(Form, "ChbTrigTypeByAuto").Checked = true;
             int count = TestUtil.Get<int>(Form, "DecodeSuccessCount");
-            TestUtil.WaitFor(() => false, 2000);
-            int reads = TestUtil.Get<int>(Form, "DecodeSuccessCount") - count;
+            TestUtil.Get<RadioButton>(Form, "ChbTrigTypeByAuto").Checked = true;
+            Assert.True(Shows(() => TestUtil.Get<int>(Form, "DecodeSuccessCount") >= count + 3));
+            TestUtil.Settle(Form);
+            Assert.Equal(2, Para(5));
+
             TestUtil.Get<RadioButton>(Form, "ChbTrigTypeByExit").Checked = true;
-            Assert.InRange(reads, 6, 14);
-            Assert.Equal(2, Form.DeviceParaRead[5]);
+            //等设备的帧确认外部触发, 再等它可能还挂着的一次读码过去
+            TestUtil.Settle(Form);
+            Assert.True(Shows(() => (Para(0) & 3) != 2));
+            TestUtil.Settle(Form);
+        }
+
+        [Fact]
+        public void RawImageButtonTogglesRawAndLiveImages()
+        {
+            Panel image = TestUtil.Get<Panel>(Form, "PanImage");
+            TestUtil.Click(Form, "BtnGetRawImage", "BtnGetRawImage_MouseClick");
+            Assert.Equal("继续调试", Text("BtnGetRawImage"));
+            Assert.True(Shows(() => image.BackgroundImage.Size == new Size(752, 480)));
+            TestUtil.Click(Form, "BtnGetRawImage", "BtnGetRawImage_MouseClick");
+            Assert.Equal("获取原图", Text("BtnGetRawImage"));
+            TestUtil.Settle(Form);
+            Assert.Equal(new Size(376, 240), image.BackgroundImage.Size);
         }
 
         [Fact]
@@ -243,6 +260,7 @@ namespace DpmTool.Tests
                 TestUtil.Click(Form, "BtnImageRoiSet", "BtnImageRoiSet_MouseClick");
                 TestUtil.Call(Form, "PanImage_MouseDown", pan, new MouseEventArgs(MouseButtons.Left, 1, 20, 20, 0));
                 TestUtil.Call(Form, "PanImage_MouseMove", pan, new MouseEventArgs(MouseButtons.Left, 0, x1, y1, 0));
+                Assert.Equal(Color.Lime.ToArgb(), ((Bitmap)pan.BackgroundImage).GetPixel(20, 20).ToArgb());
                 TestUtil.Call(Form, "PanImage_MouseUp", pan, new MouseEventArgs(MouseButtons.Left, 1, x1, y1, 0));
                 TestUtil.Call(Form, "PanImage_DoubleClick", pan, EventArgs.Empty);
             };

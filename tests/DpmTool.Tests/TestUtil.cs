@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Xunit;
 using 合杰DPM设备配置工具Winform;
 
 namespace DpmTool.Tests
@@ -49,7 +50,7 @@ namespace DpmTool.Tests
         public static void Settle(FormMain form)
         {
             long frames = Get<long>(form, "FrameCount");
-            WaitFor(() => Get<long>(form, "FrameCount") >= frames + 3, 5000);
+            Assert.True(WaitFor(() => Get<long>(form, "FrameCount") >= frames + 3, 20000));
         }
 
         public static FormMain ShowMain()
@@ -65,6 +66,9 @@ namespace DpmTool.Tests
             typeof(FormMain).GetField("is_stop", All).SetValue(form, true);
             Get<Semaphore>(form, "SemDataOk").Release();
             form.DpmDevice.DestroyDevice();
+            //数据线程和连接线程结束后才释放窗口, 等待时处理它们的Invoke
+            Thread[] threads = { Get<Thread>(form, "ThreadDataProc"), Get<Thread>(form.DpmDevice, "ConnectThread") };
+            Assert.True(WaitFor(() => threads.All(t => !t.IsAlive), 30000));
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             {
                 f.Dispose();
