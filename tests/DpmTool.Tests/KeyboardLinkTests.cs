@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Windows.Forms;
 using Xunit;
@@ -21,20 +22,21 @@ namespace DpmTool.Tests
                 TestUtil.Click(form, "BtnOpenDebugMode", "BtnOpenDebugMode_Click");
                 Assert.True(TestUtil.WaitFor(() => state.Text.StartsWith("已连接(") && !form.UpdateAdjState, 15000));
 
+                List<string> log = TestUtil.StateLog(form);
                 TestUtil.Click(form, "BtnOpenDebugMode", "BtnOpenDebugMode_Click");
-                Assert.True(TestUtil.WaitFor(() => state.Text == "未连接", 10000));
+                int dropped = TestUtil.WaitDrop(log, 0);
                 TestUtil.WaitFor(() => false, 5000);
-                Assert.Equal("未连接", state.Text);
                 Assert.False(form.DpmDevice.IsConnect());
 
                 TestUtil.Click(form, "BtnOpenDebugMode", "BtnOpenDebugMode_Click");
-                Assert.True(TestUtil.WaitFor(() => state.Text.StartsWith("已连接("), 15000));
+                TestUtil.WaitRelink(form, log, dropped);
 
                 TestUtil.Settle(form);
+                int linked = log.Count;
                 TestUtil.StopReader(reader);
-                Assert.True(TestUtil.WaitFor(() => state.Text == "未连接", 10000));
+                dropped = TestUtil.WaitDrop(log, linked);
                 reader = TestUtil.StartReader("KB-0002");
-                Assert.True(TestUtil.WaitFor(() => state.Text.StartsWith("已连接("), 15000));
+                TestUtil.WaitRelink(form, log, dropped);
             }
             finally
             {

@@ -165,6 +165,7 @@ namespace DpmTool.Tests
             string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "dpmtool-import.cfg");
             System.IO.File.Delete(path);
             List<string> captions = new List<string>();
+            List<string> log = TestUtil.StateLog(Form);
             using (TestUtil.AnswerDialogs(captions, "OK", path))
             {
                 SetGain(61);
@@ -173,8 +174,7 @@ namespace DpmTool.Tests
                 TestUtil.Call(Form, "打开配置ToolStripMenuItem_Click", null, EventArgs.Empty);
             }
             Assert.Equal(new[] { "注意" }, captions);
-            Assert.True(TestUtil.WaitFor(() => Text("LabDeviceState") == "未连接", 10000));
-            Assert.True(TestUtil.WaitFor(() => Text("LabDeviceState").StartsWith("已连接(") && !Form.UpdateAdjState, 20000));
+            TestUtil.WaitRelink(Form, log, TestUtil.WaitDrop(log, 0));
             Assert.Equal(61, TestUtil.Get<TrackBar>(Form, "TrbGlbGain").Value);
         }
 
@@ -357,9 +357,9 @@ namespace DpmTool.Tests
             SetGain(44);
             TestUtil.Click(Form, "BtnSaveNow", "BtnSaveNow_MouseClick");
             TestUtil.Settle(Form);
+            List<string> log = TestUtil.StateLog(Form);
             TestUtil.Click(Form, "BtnRestartDevice", "BtnRestartDevice_MouseClick");
-            Assert.True(TestUtil.WaitFor(() => Text("LabDeviceState") == "未连接", 10000));
-            Assert.True(TestUtil.WaitFor(() => Text("LabDeviceState").StartsWith("已连接(") && !Form.UpdateAdjState, 20000));
+            TestUtil.WaitRelink(Form, log, TestUtil.WaitDrop(log, 0));
             Assert.Equal(44, TestUtil.Get<TrackBar>(Form, "TrbGlbGain").Value);
 
             TestUtil.Click(Form, "BtnSaveToUser", "BtnSaveToUser_MouseClick");

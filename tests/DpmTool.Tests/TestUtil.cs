@@ -53,6 +53,39 @@ namespace DpmTool.Tests
             Assert.True(WaitFor(() => Get<long>(form, "FrameCount") >= frames + 3, 20000));
         }
 
+        /// <summary>
+        /// 记下LabDeviceState先后显示的文字: 断开前刚取的一帧会立刻写回"已连接(ID)", 当前文字可能看不到未连接
+        /// </summary>
+        public static List<string> StateLog(FormMain form)
+        {
+            List<string> log = new List<string>();
+            Label state = Get<Label>(form, "LabDeviceState");
+            state.TextChanged += delegate { log.Add(state.Text); };
+            return log;
+        }
+
+        /// <summary>
+        /// 等记录中from之后出现未连接, 返回其后的位置
+        /// </summary>
+        public static int WaitDrop(List<string> log, int from)
+        {
+            int at = -1;
+            Assert.True(WaitFor(() => (at = log.IndexOf("未连接", from)) >= 0, 10000));
+            return at + 1;
+        }
+
+        /// <summary>
+        /// 等from之后重新连接: 连接时的"已连接", 其后一帧的"已连接(ID)", 回读完成
+        /// </summary>
+        public static void WaitRelink(FormMain form, List<string> log, int from)
+        {
+            Assert.True(WaitFor(() =>
+            {
+                int link = log.IndexOf("已连接", from);
+                return link >= 0 && log.Skip(link).Any(s => s.StartsWith("已连接(")) && !form.UpdateAdjState;
+            }, 20000));
+        }
+
         public static FormMain ShowMain()
         {
             FormMain form = new FormMain();
