@@ -33,11 +33,16 @@ namespace 合杰DPM设备配置工具Winform
         /// <summary>
         /// Sends 0x57, then the four address and two value characters as ASCII bytes. Address
         /// "1A2B" with value "3C" gives 0x57 '1' 'A' '2' 'B' '3' 'C'. Fewer than six characters in
-        /// total throws IndexOutOfRangeException.
+        /// total sends nothing.
         /// </summary>
         private void BtnWriteReg_Click(object sender, EventArgs e)
         {
             string RegAddr = TxbWriteRegAddr.Text + TxbWriteRegValue.Text;
+            if (RegAddr.Length < 6)
+            {
+                MessageBox.Show("请输入4位寄存器地址和2位值", "提示");
+                return;
+            }
 
             byte[] tempdata = new byte[] { 0x57, (byte)RegAddr[0],(byte)RegAddr[1],(byte)RegAddr[2],(byte)RegAddr[3],(byte)RegAddr[4],(byte)RegAddr[5] };
             CurrentForm.DpmDevice.SendData(tempdata, tempdata.Length);
@@ -46,11 +51,16 @@ namespace 合杰DPM设备配置工具Winform
 
         /// <summary>
         /// Sends 0x52, then the four address characters as ASCII bytes. Exactly four must be typed,
-        /// or indexing throws.
+        /// or nothing is sent.
         /// </summary>
         private void BtnReadReg_Click(object sender, EventArgs e)
         {
             string RegAddr = TxbReadRegAddr.Text ;
+            if (RegAddr.Length < 4)
+            {
+                MessageBox.Show("请输入4位寄存器地址", "提示");
+                return;
+            }
 
             byte[] tempdata = new byte[] { 0x52, (byte)RegAddr[0], (byte)RegAddr[1], (byte)RegAddr[2], (byte)RegAddr[3]   };
             CurrentForm.DpmDevice.SendData(tempdata, tempdata.Length);

@@ -337,7 +337,8 @@ namespace 合杰DPM设备配置工具Winform
         /// The limit is counted in Encoding.Default bytes, not characters. The text box's MaxLength
         /// also counts characters, so 15 multibyte characters pass MaxLength but fail this check.
         /// Bytes go to 0x63FF + 0x100*i, followed by a zero byte that UpdateDeviceState reads as
-        /// the end. An empty text writes only the zero, at 0x63FF.
+        /// the end. A full 15 bytes ends without the zero, which would fall on the suffix's first
+        /// byte. An empty text writes only the zero, at 0x63FF.
         /// </summary>
         private void BtnDataPrefix_Click(object sender, EventArgs e)
         {
@@ -357,7 +358,10 @@ namespace 合杰DPM设备配置工具Winform
                         FormParent.DeviceCfgRead.SET_CFG((UInt16)(0x63FF+0x100*i), item);
                         i++;
                     }
-                    FormParent.DeviceCfgRead.SET_CFG((UInt16)(0x63FF + 0x100 * i), 0);
+                    if (i < 15)
+                    {
+                        FormParent.DeviceCfgRead.SET_CFG((UInt16)(0x63FF + 0x100 * i), 0);
+                    }
                     FormParent.DeviceConfigDataSend(0);
                 }
             }
@@ -389,7 +393,10 @@ namespace 合杰DPM设备配置工具Winform
                         FormParent.DeviceCfgRead.SET_CFG((UInt16)(0x72FF + 0x100 * i), item);
                         i++;
                     }
-                    FormParent.DeviceCfgRead.SET_CFG((UInt16)(0x72FF + 0x100 * i), 0);
+                    if (i < 15)
+                    {
+                        FormParent.DeviceCfgRead.SET_CFG((UInt16)(0x72FF + 0x100 * i), 0);
+                    }
                     FormParent.DeviceConfigDataSend(0);
                 }
             }
@@ -420,7 +427,10 @@ namespace 合杰DPM设备配置工具Winform
                         FormParent.DeviceCfgRead.SET_CFG((UInt16)(0x82FF + 0x100 * i), item);
                         i++;
                     }
-                    FormParent.DeviceCfgRead.SET_CFG((UInt16)(0x82FF + 0x100 * i), 0);
+                    if (i < 15)
+                    {
+                        FormParent.DeviceCfgRead.SET_CFG((UInt16)(0x82FF + 0x100 * i), 0);
+                    }
                     FormParent.DeviceConfigDataSend(0);
                 }
             }

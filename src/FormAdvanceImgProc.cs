@@ -87,8 +87,8 @@ namespace 合杰DPM设备配置工具Winform
         Color LastColor;
 
         /// <summary>
-        /// Pixels map to curve values as x = e.X − 47 and y = 272 − e.Y, one pixel per unit. A
-        /// cursor at (117, 232) gives (70, 40).
+        /// Pixels map to curve values as x = e.X − 47 and y = 272 − e.Y, one pixel per unit, held
+        /// within 0–255. A cursor at (117, 232) gives (70, 40).
         /// </summary>
         private void ChartGrayEnhance_MouseMove(object sender, MouseEventArgs e)
         {
@@ -119,8 +119,8 @@ namespace 合杰DPM设备配置工具Winform
                   if (LastPoint != null)
                   {
                       IsChangePoint = true;
-                      LastPoint.XValue = e.X - PointOx;
-                      LastPoint.YValues[0] = PointOy - e.Y;
+                      LastPoint.XValue = Math.Max(0, Math.Min(255, e.X - PointOx));
+                      LastPoint.YValues[0] = Math.Max(0, Math.Min(255, PointOy - e.Y));
                   }
               }
         }

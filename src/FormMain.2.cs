@@ -147,9 +147,12 @@ namespace 合杰DPM设备配置工具Winform
                 Cursor.Clip = Rectangle.Empty;
                 this.TtpCursor.SetToolTip(this.PanImage, "");
                 this.MaskImg = (Bitmap) this.ImageShow.Clone();
-                lock (this.MaskRegion)
+                if (this.MaskRegion != null)
                 {
-                    this.MaskRegion = null;
+                    lock (this.MaskRegion)
+                    {
+                        this.MaskRegion = null;
+                    }
                 }
             }
         }
@@ -213,6 +216,7 @@ namespace 合杰DPM设备配置工具Winform
                             this.MaskRect = new Rectangle(x, y, width, height);
                             Region region = new Region(this.MaskRect);
                             this.MaskRegion.Exclude(region);
+                            region.Dispose();
                             graphics.FillRegion(this.MaskBrush, this.MaskRegion);
                             graphics.DrawRectangle(this.MaskPen, this.MaskRect);
                             this.PanImage.BackgroundImage = this.MaskImg;
@@ -406,9 +410,10 @@ namespace 合杰DPM设备配置工具Winform
                 dialog.Filter = "位图文件|*.bmp";
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
-                    FileStream stream = File.Create(dialog.FileName);
-                    this.ImageShow.Save(stream, ImageFormat.Bmp);
-                    stream.Close();
+                    using (FileStream stream = File.Create(dialog.FileName))
+                    {
+                        this.ImageShow.Save(stream, ImageFormat.Bmp);
+                    }
                 }
             }
         }
@@ -858,13 +863,14 @@ namespace 合杰DPM设备配置工具Winform
             {
                 byte[] destinationArray = new byte[4];
                 byte[] buffer2 = new byte[256];
-                Stream s = dialog.OpenFile();
-                s.Read(destinationArray, 0, 4);
-                // Bytes 4 to 0x3F are skipped. The parameter block always starts at offset 0x40,
-                // the layout the save handler writes.
-                s.Seek(0x40L, SeekOrigin.Begin);
-                s.Read(buffer2, 0, buffer2.Length);
-                s.Close();
+                using (Stream s = dialog.OpenFile())
+                {
+                    s.Read(destinationArray, 0, 4);
+                    // Bytes 4 to 0x3F are skipped. The parameter block always starts at offset 0x40,
+                    // the layout the save handler writes.
+                    s.Seek(0x40L, SeekOrigin.Begin);
+                    s.Read(buffer2, 0, buffer2.Length);
+                }
                 uint num = HJ_CRC32_n.HJ_CRC32.crc32(buffer2, buffer2.Length);
                 // The header holds the CRC32 low byte first, so bytes 0x78 0x56 0x34 0x12 give
                 // 0x12345678. It must equal the CRC of the 256 bytes read from offset 0x40, or the
@@ -906,22 +912,23 @@ namespace 合杰DPM设备配置工具Winform
             dialog.FileName = "default";
             if (dialog.ShowDialog() == DialogResult.OK)
             {
-                Stream stream = dialog.OpenFile();
-                byte[] bytes = new byte[4];
-                // The CRC covers all of DeviceParaRead, but the loader checks exactly 256 bytes at
-                // offset 0x40. A saved file therefore only opens again if the buffer is 256 bytes
-                // long.
-                uint num = HJ_CRC32_n.HJ_CRC32.crc32(this.DeviceParaRead, this.DeviceParaRead.Length);
-                bytes[0] = (byte) (num & 0xff);
-                bytes[1] = (byte) ((num >> 8) & 0xff);
-                bytes[2] = (byte) ((num >> 0x10) & 0xff);
-                bytes[3] = (byte) ((num >> 0x18) & 0xff);
-                stream.Write(bytes, 0, 4);
-                // Bytes 4 to 0x3F are left unwritten, and the loader ignores them.
-                stream.Seek(0x40L, SeekOrigin.Begin);
-                stream.Write(this.DeviceParaRead, 0, this.DeviceParaRead.Length);
-                stream.Flush();
-                stream.Close();
+                using (Stream stream = dialog.OpenFile())
+                {
+                    byte[] bytes = new byte[4];
+                    // The CRC covers all of DeviceParaRead, but the loader checks exactly 256 bytes at
+                    // offset 0x40. A saved file therefore only opens again if the buffer is 256 bytes
+                    // long.
+                    uint num = HJ_CRC32_n.HJ_CRC32.crc32(this.DeviceParaRead, this.DeviceParaRead.Length);
+                    bytes[0] = (byte) (num & 0xff);
+                    bytes[1] = (byte) ((num >> 8) & 0xff);
+                    bytes[2] = (byte) ((num >> 0x10) & 0xff);
+                    bytes[3] = (byte) ((num >> 0x18) & 0xff);
+                    stream.Write(bytes, 0, 4);
+                    // Bytes 4 to 0x3F are left unwritten, and the loader ignores them.
+                    stream.Seek(0x40L, SeekOrigin.Begin);
+                    stream.Write(this.DeviceParaRead, 0, this.DeviceParaRead.Length);
+                    stream.Flush();
+                }
             }
         }
 

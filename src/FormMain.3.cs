@@ -341,10 +341,18 @@ namespace 合杰DPM设备配置工具Winform
         private void BtnAutoModeInverse_MouseClick(object sender, MouseEventArgs e)
         {
             LabInvertTips.Visible = false;
-            // Both fields must hold integers. Parse throws before anything is written if either is
-            // empty or non-numeric.
-            TrigInverseTime = Int32.Parse(TxbAutoModeInverse.Text);
-            SameCodeDlyTime = Int32.Parse(TxbSameCodeDelay.Text);
+            // Both fields must hold integers. Nothing is written if either is empty or non-numeric.
+            try
+            {
+                TrigInverseTime = Int32.Parse(TxbAutoModeInverse.Text);
+                SameCodeDlyTime = Int32.Parse(TxbSameCodeDelay.Text);
+            }
+            catch
+            {
+                LabInvertTips.Text = "请输入正确的数值";
+                LabInvertTips.Visible = true;
+                return;
+            }
             if (SameCodeDlyTime != 0)
             {
                 // Milliseconds become units of 100 ms with truncation, e.g. 250 gives 2. A

@@ -50,8 +50,8 @@ namespace 合杰DPM设备配置工具Winform
             byte[] Rfu;
             public void DataFormByteArray(Byte[] dat)
             {
-                // A buffer of 64 bytes or fewer leaves every field unchanged.
-                if (dat.Length > 64)
+                // A buffer of fewer than 64 bytes leaves every field unchanged.
+                if (dat.Length >= 64)
                 {
                     // Values are little-endian, so byte 0 is the lowest: 01 02 00 00 reads as
                     // 0x0201 = 513. Bytes 42–63 (Rfu) are not read.
@@ -75,10 +75,21 @@ namespace 合杰DPM设备配置工具Winform
             public Byte[] DataToByteArray()
             {
                 byte[] HeadDat = new byte[64];
-                HeadDat[0] = (byte)(Header & 0xff);
-                HeadDat[0] = (byte)(Header & 0xff);
-                HeadDat[0] = (byte)(Header & 0xff);
-                HeadDat[0] = (byte)(Header & 0xff);
+                BitConverter.GetBytes(Header).CopyTo(HeadDat, 0);
+                BitConverter.GetBytes(Crc32).CopyTo(HeadDat, 4);
+                BitConverter.GetBytes(BarCodeLen).CopyTo(HeadDat, 8);
+                HeadDat[10] = BarCodeType;
+                HeadDat[11] = ImageType;
+                BitConverter.GetBytes(ImageWidth).CopyTo(HeadDat, 12);
+                BitConverter.GetBytes(ImageHeight).CopyTo(HeadDat, 14);
+                BitConverter.GetBytes(ImageSize).CopyTo(HeadDat, 16);
+                BitConverter.GetBytes(DecodeTime).CopyTo(HeadDat, 20);
+                BitConverter.GetBytes(DataSwitch).CopyTo(HeadDat, 24);
+                BitConverter.GetBytes(ParaCrc32).CopyTo(HeadDat, 28);
+                BitConverter.GetBytes(ParaAction).CopyTo(HeadDat, 32);
+                BitConverter.GetBytes(DeviceID).CopyTo(HeadDat, 36);
+                HeadDat[40] = BarCodeNum;
+                HeadDat[41] = ScanModeNum;
                 return HeadDat;
             }
         }

@@ -233,6 +233,7 @@ namespace 合杰DPM设备配置工具Winform
                 Marshal.Copy(pixels, y * w, bmpData.Scan0 + y * bmpData.Stride, w);
             }
             bmp.UnlockBits(bmpData);
+            SaveImg?.Dispose();
             SaveImg = (Image)bmp.Clone();
             return bmp;
         }

@@ -7,6 +7,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Net.Sockets;
 using System.Management;
@@ -475,7 +476,7 @@ namespace 合杰DPM设备配置工具Winform
                                 }
                                 if (str.Length > 45)
                                 {
-                                    UiText("LabBarcodeData", str.Substring(0, 40) + "..." + str.Substring(str.Length - 5, 4));
+                                    UiText("LabBarcodeData", str.Substring(0, 40) + "..." + str.Substring(str.Length - 4, 4));
                                 }
                                 else
                                 {
@@ -486,7 +487,7 @@ namespace 合杰DPM设备配置工具Winform
 
                                 if (ChbBarcodeHidOut.Checked)
                                 {
-                                    SendKeys.SendWait(str);
+                                    SendKeys.SendWait(Regex.Replace(str, @"[+^%~(){}\[\]]", "{$0}"));
                                 }
                             }
                             UiText("LabCurrentModeNum", ((ProtocolHeader.ScanModeNum + 2) % 3 + 1).ToString());
@@ -618,6 +619,7 @@ namespace 合杰DPM设备配置工具Winform
                                     Image temp = Byte2Bitmap(ImageData, img_width_num, img_height_num, PixelFormat.Format32bppArgb, ImageType);
                                     Graphics graphics = Graphics.FromImage(ImageShow);
                                     graphics.DrawImage(temp, posX, posY);
+                                    temp.Dispose();
                                     if (BarcodeLen > 0)
                                     {
                                         if (BarCodeRegion != null)
@@ -657,6 +659,7 @@ namespace 合杰DPM设备配置工具Winform
                                             {
                                                 graphics2.DrawLines(BarcodePen, BarCodeRegion[k].ToPointArray());
                                             }
+                                            graphics2.Dispose();
                                         }
                                     }
                                     if (MaskRegion == null)

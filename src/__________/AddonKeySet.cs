@@ -18,9 +18,9 @@ namespace 二维扫描引擎配置工具 {
         }
 
         /// <summary>
-        /// Key code of the last KeyDown seen. A held key repeats KeyDown with the same code, and
-        /// only the first one is processed. The same key pressed again right after release is also
-        /// skipped until a different key comes between.
+        /// Key code and modifiers of the last KeyDown seen. A held key repeats KeyDown with the same
+        /// code, and only the first one is processed. The same key pressed again right after release
+        /// is also skipped until a different key or modifier comes between.
         /// </summary>
         private Keys LastKeyCode;
         /// <summary>
@@ -29,7 +29,7 @@ namespace 二维扫描引擎配置工具 {
         /// usage ID, or 0 when the key has no mapping. The label is rebuilt to match.
         /// </summary>
         private void KeyDownProcess(KeyEventArgs e) {
-            if (LastKeyCode != e.KeyCode) {
+            if (LastKeyCode != e.KeyData) {
                 LabPressKeyDisp.Text = "";
                 AddonKey.flag_keycode = 0;
                 if ((e.Modifiers & Keys.Control) == Keys.Control) {
@@ -214,7 +214,7 @@ namespace 二维扫描引擎配置工具 {
                 }
 
             }
-            LastKeyCode = e.KeyCode;
+            LastKeyCode = e.KeyData;
         }
 
         private void AddonKeySet_KeyDown(object sender, KeyEventArgs e) {

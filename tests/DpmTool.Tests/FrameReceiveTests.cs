@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using Xunit;
 using 合杰DPM设备配置工具Winform;
 
@@ -31,6 +32,23 @@ namespace DpmTool.Tests
                 Assert.True(TestUtil.Get<bool>(form, "IsReadyDataN"));
                 Assert.Equal(frame.Length, TestUtil.Get<int>(form, "DataReceiveLenN"));
             }
+        }
+
+        [Fact]
+        public void HeaderBytesMatchTheMarshalledHeaderAndReadBack()
+        {
+            object head = Activator.CreateInstance(typeof(FormMain).GetNestedType("ProtocolHeaderStu", BindingFlags.NonPublic));
+            head.GetType().GetField("Header").SetValue(head, 0x802E2E80u);
+            head.GetType().GetField("BarCodeLen").SetValue(head, (ushort)7);
+            head.GetType().GetField("DataSwitch").SetValue(head, 0x0Fu);
+            head.GetType().GetField("DeviceID").SetValue(head, 0x12345678u);
+            head.GetType().GetField("ScanModeNum").SetValue(head, (byte)2);
+            byte[] bytes = (byte[])TestUtil.Call(head, "DataToByteArray");
+            Assert.Equal(FormMain.StructToBytes(head), bytes);
+
+            object back = Activator.CreateInstance(head.GetType());
+            TestUtil.Call(back, "DataFormByteArray", bytes);
+            Assert.Equal(bytes, FormMain.StructToBytes(back));
         }
     }
 }

@@ -67,6 +67,12 @@ namespace DpmTool.Tests
                 TestUtil.Call(proc, "ChartGrayEnhance_MouseMove", chart, new MouseEventArgs(MouseButtons.Left, 0, 137, 202, 0));
                 TestUtil.Call(proc, "ChartGrayEnhance_MouseUp", chart, new MouseEventArgs(MouseButtons.Left, 1, 137, 202, 0));
                 Assert.Equal(new byte[] { 90, 70, 180, 240 }, para.Skip(0xDC).Take(4).ToArray());
+                TestUtil.Call(proc, "ChartGrayEnhance_MouseMove", chart, new MouseEventArgs(MouseButtons.Left, 0, 20, 300, 0));
+                TestUtil.Call(proc, "ChartGrayEnhance_MouseUp", chart, new MouseEventArgs(MouseButtons.Left, 1, 20, 300, 0));
+                Assert.Equal(new byte[] { 0, 0 }, para.Skip(0xDC).Take(2).ToArray());
+                TestUtil.Call(proc, "ChartGrayEnhance_MouseMove", chart, new MouseEventArgs(MouseButtons.Left, 0, 400, 0, 0));
+                TestUtil.Call(proc, "ChartGrayEnhance_MouseUp", chart, new MouseEventArgs(MouseButtons.Left, 1, 400, 0, 0));
+                Assert.Equal(new byte[] { 255, 255 }, para.Skip(0xDC).Take(2).ToArray());
 
                 TestUtil.Call(proc, "BtnRecover_Click", null, EventArgs.Empty);
                 Assert.Equal(new byte[] { 70, 40, 180, 240 }, para.Skip(0xDC).Take(4).ToArray());

@@ -89,6 +89,12 @@ namespace DpmTool.Tests
         [Fact]
         public void AutoTriggerSendsFramesAtItsInterval()
         {
+            TextBox delay = TestUtil.Get<TextBox>(Form, "TxbSameCodeDelay");
+            TestUtil.Get<TextBox>(Form, "TxbAutoModeInverse").Text = "";
+            delay.Text = "100";
+            TestUtil.Click(Form, "BtnAutoModeInverse", "BtnAutoModeInverse_MouseClick");
+            Assert.Equal("请输入正确的数值", Text("LabInvertTips"));
+            delay.Text = "0";
             TestUtil.Get<TextBox>(Form, "TxbAutoModeInverse").Text = "200";
             TestUtil.Click(Form, "BtnAutoModeInverse", "BtnAutoModeInverse_MouseClick");
             int count = TestUtil.Get<int>(Form, "DecodeSuccessCount");
@@ -238,6 +244,16 @@ namespace DpmTool.Tests
             TestUtil.Call(debug, "BtnReadReg_Click", null, EventArgs.Empty);
             TextBox show = TestUtil.Get<TextBox>(debug, "TxbShowSensorDebug");
             Assert.True(TestUtil.WaitFor(() => show.Text.Contains("Debug R 3012=AB"), 5000));
+
+            List<string> captions = new List<string>();
+            using (TestUtil.AnswerDialogs(captions, "OK", null))
+            {
+                TestUtil.Get<TextBox>(debug, "TxbWriteRegValue").Text = "";
+                TestUtil.Call(debug, "BtnWriteReg_Click", null, EventArgs.Empty);
+                TestUtil.Get<TextBox>(debug, "TxbReadRegAddr").Text = "30";
+                TestUtil.Call(debug, "BtnReadReg_Click", null, EventArgs.Empty);
+            }
+            Assert.Equal(new[] { "提示", "提示" }, captions);
         }
 
         [Fact]
@@ -279,6 +295,11 @@ namespace DpmTool.Tests
             Assert.Equal(new[] { "提示" }, captions);
             TestUtil.Settle(Form);
             Assert.Equal(202 / 8, Para(0xD6));
+
+            TestUtil.Click(Form, "BtnImageRoiSet", "BtnImageRoiSet_MouseClick");
+            Refresh();
+            TestUtil.Call(Form, "PanImage_MouseClick", pan, new MouseEventArgs(MouseButtons.Right, 1, 50, 50, 0));
+            Assert.False(TestUtil.Get<bool>(Form, "IsSelectRoi"));
         }
 
         [Fact]
@@ -439,6 +460,12 @@ namespace DpmTool.Tests
             prefix.Text = "AB";
             TestUtil.Call(state, "BtnDataPrefix_Click", null, EventArgs.Empty);
             Assert.True(Shows(() => Para(0x63) == 'A' && Para(0x64) == 'B' && Para(0x65) == 0));
+            TestUtil.Settle(Form);
+            TestUtil.Get<TextBox>(state, "TxbDataSuffix").Text = "XY";
+            TestUtil.Call(state, "BtnDataSuffix_Click", null, EventArgs.Empty);
+            TestUtil.Settle(Form);
+            prefix.Text = "ABCDEFGHIJKLMNO";
+            TestUtil.Call(state, "BtnDataPrefix_Click", null, EventArgs.Empty);
 
             TestUtil.Get<TextBox>(state, "TxbTrigKeepTime").Text = "30000";
             List<string> captions = new List<string>();
@@ -449,7 +476,7 @@ namespace DpmTool.Tests
             Assert.Single(captions);
             prefix.Text = "";
             TestUtil.Get<RadioButton>(state, "RdbFleshData").Checked = true;
-            Assert.True(Shows(() => prefix.Text == "AB"));
+            Assert.True(Shows(() => prefix.Text == "ABCDEFGHIJKLMNO" && TestUtil.Get<TextBox>(state, "TxbDataSuffix").Text == "XY"));
             Assert.Equal(10, Para(6));
         }
 
