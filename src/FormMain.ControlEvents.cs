@@ -89,7 +89,7 @@ namespace 合杰DPM设备配置工具Winform
             {
                 this.WhiteLightEn = false;
                 this.LabWhiteLightState.Text = "关闭";
-                DeviceCfgRead.SET_CFG(HTTOP, 0);
+                DeviceCfgRead.SET_CFG(0x0C, 0);
                 this.DeviceConfigDataSend(0);
                 if (this.RedLightEn)
                 {
@@ -104,7 +104,7 @@ namespace 合杰DPM设备配置工具Winform
             {
                 this.WhiteLightEn = true;
                 this.LabWhiteLightState.Text = "打开";
-                DeviceCfgRead.SET_CFG(HTTOP, 4);
+                DeviceCfgRead.SET_CFG(0x0C, 4);
                 this.DeviceConfigDataSend(0);
                 if (this.RedLightEn)
                 {

@@ -422,7 +422,7 @@ namespace 合杰DPM设备配置工具Winform
                         uint calc = ProtocolHeader.ParaCrc32;
                         if (ProtocolHeader.Crc32 == crc32temp)
                         {
-                            datalen += PARA_ACTION_TIRG_CHANGE;
+                            datalen += 64;
                             if ((ProtocolHeader.DataSwitch & (UInt32)1) == 1)//有配置参数
                             {
                                 if (HJ_CRC32_n.HJ_CRC32.crc32_offset(receiveptr, 256 + (int)datalen, (int)datalen) == calc)
@@ -430,7 +430,7 @@ namespace 合杰DPM设备配置工具Winform
                                     SendConfigDataEn = true;
                                     Array.Copy(receiveptr, datalen, DeviceParaRead, 0, 256);
                                 }
-                                datalen += PARA_ACTION_IMAGE_ROI;
+                                datalen += 256;
                             }
                             if ((ProtocolHeader.DataSwitch & (UInt32)2) == 2)//有条码数据
                             {
