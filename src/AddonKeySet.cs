@@ -22,14 +22,14 @@ namespace 二维扫描引擎配置工具 {
         /// code, and only the first one is processed. The same key pressed again right after release
         /// is also skipped until a different key or modifier comes between.
         /// </summary>
-        private Keys LastKeyCode;
+        private Keys LastKeyData;
         /// <summary>
         /// Turns one key press into the device codes in AddonKey. flag_keycode holds modifier bits
         /// (Ctrl 0x01, Shift 0x02, Alt 0x04), and addon_keycode holds the key as a USB HID keyboard
         /// usage ID, or 0 when the key has no mapping. The label is rebuilt to match.
         /// </summary>
         private void KeyDownProcess(KeyEventArgs e) {
-            if (LastKeyCode != e.KeyData) {
+            if (LastKeyData != e.KeyData) {
                 LabPressKeyDisp.Text = "";
                 AddonKey.flag_keycode = 0;
                 if ((e.Modifiers & Keys.Control) == Keys.Control) {
@@ -214,7 +214,7 @@ namespace 二维扫描引擎配置工具 {
                 }
 
             }
-            LastKeyCode = e.KeyData;
+            LastKeyData = e.KeyData;
         }
 
         private void AddonKeySet_KeyDown(object sender, KeyEventArgs e) {
@@ -233,7 +233,7 @@ namespace 二维扫描引擎配置工具 {
         }
 
         private void BtnReset_Click(object sender, EventArgs e) {
-            // Clears the capture but leaves the dialog open. LastKeyCode is kept, so the key
+            // Clears the capture but leaves the dialog open. LastKeyData is kept, so the key
             // pressed last is not taken again until a different key is pressed.
             AddonKey.flag_keycode = 0;
             AddonKey.addon_keycode = 0;

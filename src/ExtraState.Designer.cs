@@ -58,9 +58,9 @@ namespace 合杰DPM设备配置工具Winform
             this.ChbRfInfo = new System.Windows.Forms.CheckBox();
             this.ChbLowContrast = new System.Windows.Forms.CheckBox();
             this.ChbExtraTrig = new System.Windows.Forms.CheckBox();
-            this.panel1 = new System.Windows.Forms.Panel();
+            this.PanEditMode = new System.Windows.Forms.Panel();
             this.LabTips = new System.Windows.Forms.Label();
-            this.panel1.SuspendLayout();
+            this.PanEditMode.SuspendLayout();
             this.SuspendLayout();
             // 
             // LabTrigCMDName
@@ -341,14 +341,14 @@ namespace 合杰DPM设备配置工具Winform
             this.ChbExtraTrig.UseVisualStyleBackColor = true;
             this.ChbExtraTrig.CheckedChanged += new System.EventHandler(this.ChbExtraTrig_CheckedChanged);
             // 
-            // panel1
+            // PanEditMode
             // 
-            this.panel1.Controls.Add(this.RdbAlowChange);
-            this.panel1.Controls.Add(this.RdbFleshData);
-            this.panel1.Location = new System.Drawing.Point(172, 212);
-            this.panel1.Name = "panel1";
-            this.panel1.Size = new System.Drawing.Size(140, 55);
-            this.panel1.TabIndex = 30;
+            this.PanEditMode.Controls.Add(this.RdbAlowChange);
+            this.PanEditMode.Controls.Add(this.RdbFleshData);
+            this.PanEditMode.Location = new System.Drawing.Point(172, 212);
+            this.PanEditMode.Name = "PanEditMode";
+            this.PanEditMode.Size = new System.Drawing.Size(140, 55);
+            this.PanEditMode.TabIndex = 30;
             // 
             // LabTips
             // 
@@ -365,7 +365,7 @@ namespace 合杰DPM设备配置工具Winform
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(317, 276);
             this.Controls.Add(this.LabTips);
-            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.PanEditMode);
             this.Controls.Add(this.ChbExtraTrig);
             this.Controls.Add(this.ChbLowContrast);
             this.Controls.Add(this.ChbRfInfo);
@@ -395,8 +395,8 @@ namespace 合杰DPM设备配置工具Winform
             this.Name = "ExtraState";
             this.Text = "设备状态信息详情";
             this.Load += new System.EventHandler(this.ExtraState_Load);
-            this.panel1.ResumeLayout(false);
-            this.panel1.PerformLayout();
+            this.PanEditMode.ResumeLayout(false);
+            this.PanEditMode.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -429,7 +429,7 @@ namespace 合杰DPM设备配置工具Winform
         private System.Windows.Forms.Label LabLowContrast;        
         private System.Windows.Forms.Label LabExtraTrigSw;       
         /// <summary>
-        /// Both radio buttons sit in panel1, so checking one clears the other. ExtraState_Load
+        /// Both radio buttons sit in PanEditMode, so checking one clears the other. ExtraState_Load
         /// relies on this.
         /// </summary>
         private System.Windows.Forms.RadioButton RdbFleshData ;
@@ -444,7 +444,7 @@ namespace 合杰DPM设备配置工具Winform
         private System.Windows.Forms.CheckBox ChbRfInfo ;
         private System.Windows.Forms.CheckBox ChbLowContrast;
         private System.Windows.Forms.CheckBox ChbExtraTrig ; 
-        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.Panel PanEditMode;
         private System.Windows.Forms.Label LabTips;
     }
 }

@@ -199,7 +199,7 @@ namespace 合杰DPM设备配置工具Winform
             this.GrbGrayEnhanceSetting = new GroupBox();
             this.ChartGrayEnhance = new Chart();
             this.GrbGaussBlur = new GroupBox();
-            this.LabWhiteLightPWM = new Label();
+            this.LabGaussBlurR = new Label();
             this.TxbGaussBlurR = new TextBox();
             this.ChbGaussBlurSw = new CheckBox();
             this.TrbGaussBlurR = new TrackBar();
@@ -293,7 +293,7 @@ namespace 合杰DPM设备配置工具Winform
             // 
             // GrbGaussBlur
             // 
-            this.GrbGaussBlur.Controls.Add(this.LabWhiteLightPWM);
+            this.GrbGaussBlur.Controls.Add(this.LabGaussBlurR);
             this.GrbGaussBlur.Controls.Add(this.TxbGaussBlurR);
             this.GrbGaussBlur.Controls.Add(this.ChbGaussBlurSw);
             this.GrbGaussBlur.Controls.Add(this.TrbGaussBlurR);
@@ -304,15 +304,15 @@ namespace 合杰DPM设备配置工具Winform
             this.GrbGaussBlur.TabStop = false;
             this.GrbGaussBlur.Text = "图像融合调节";
             // 
-            // LabWhiteLightPWM
+            // LabGaussBlurR
             // 
-            this.LabWhiteLightPWM.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Right)));
-            this.LabWhiteLightPWM.AutoSize = true;
-            this.LabWhiteLightPWM.Location = new Point(165, 52);
-            this.LabWhiteLightPWM.Name = "LabWhiteLightPWM";
-            this.LabWhiteLightPWM.Size = new Size(95, 12);
-            this.LabWhiteLightPWM.TabIndex = 24;
-            this.LabWhiteLightPWM.Text = "融合半径(1-32):";
+            this.LabGaussBlurR.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Right)));
+            this.LabGaussBlurR.AutoSize = true;
+            this.LabGaussBlurR.Location = new Point(165, 52);
+            this.LabGaussBlurR.Name = "LabGaussBlurR";
+            this.LabGaussBlurR.Size = new Size(95, 12);
+            this.LabGaussBlurR.TabIndex = 24;
+            this.LabGaussBlurR.Text = "融合半径(1-32):";
             // 
             // TxbGaussBlurR
             // 
@@ -386,7 +386,7 @@ namespace 合杰DPM设备配置工具Winform
         private TrackBar TrbGaussBlurR;
         private CheckBox ChbGaussBlurSw;
         private TextBox TxbGaussBlurR;
-        private Label LabWhiteLightPWM;
+        private Label LabGaussBlurR;
         private Chart ChartGrayEnhance;
         private Button BtnRecover;
         private bool noCheck = true;

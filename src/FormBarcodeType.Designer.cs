@@ -25,7 +25,7 @@ namespace 合杰DPM设备配置工具Winform
         private System.Windows.Forms.CheckBox ChbDataBar;
         private System.Windows.Forms.CheckBox ChbQRCode;
         private System.Windows.Forms.CheckBox ChbDM;
-        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.GroupBox GrbOutputEncode;
         private System.Windows.Forms.RadioButton RdbOutputUTF8;
         private System.Windows.Forms.RadioButton RdbOutputUnicode;
         private System.Windows.Forms.RadioButton RdbOutputGBK;
@@ -69,13 +69,13 @@ namespace 合杰DPM设备配置工具Winform
             this.ChbDataBar = new System.Windows.Forms.CheckBox();
             this.ChbQRCode = new System.Windows.Forms.CheckBox();
             this.ChbDM = new System.Windows.Forms.CheckBox();
-            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.GrbOutputEncode = new System.Windows.Forms.GroupBox();
             this.RdbOutputUTF8 = new System.Windows.Forms.RadioButton();
             this.RdbOutputUnicode = new System.Windows.Forms.RadioButton();
             this.RdbOutputGBK = new System.Windows.Forms.RadioButton();
             this.ChbPDF417 = new System.Windows.Forms.CheckBox();
             this.GrbBarcodeSw = new System.Windows.Forms.GroupBox();
-            this.groupBox1.SuspendLayout();
+            this.GrbOutputEncode.SuspendLayout();
             this.GrbBarcodeSw.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -291,17 +291,17 @@ namespace 合杰DPM设备配置工具Winform
             this.ChbDM.UseVisualStyleBackColor = true;
             this.ChbDM.CheckedChanged += new System.EventHandler(this.ChbDM_CheckedChanged);
             // 
-            // groupBox1
+            // GrbOutputEncode
             // 
-            this.groupBox1.Controls.Add(this.RdbOutputUTF8);
-            this.groupBox1.Controls.Add(this.RdbOutputUnicode);
-            this.groupBox1.Controls.Add(this.RdbOutputGBK);
-            this.groupBox1.Location = new System.Drawing.Point(12, 4);
-            this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new System.Drawing.Size(325, 51);
-            this.groupBox1.TabIndex = 17;
-            this.groupBox1.TabStop = false;
-            this.groupBox1.Text = "输出编码";
+            this.GrbOutputEncode.Controls.Add(this.RdbOutputUTF8);
+            this.GrbOutputEncode.Controls.Add(this.RdbOutputUnicode);
+            this.GrbOutputEncode.Controls.Add(this.RdbOutputGBK);
+            this.GrbOutputEncode.Location = new System.Drawing.Point(12, 4);
+            this.GrbOutputEncode.Name = "GrbOutputEncode";
+            this.GrbOutputEncode.Size = new System.Drawing.Size(325, 51);
+            this.GrbOutputEncode.TabIndex = 17;
+            this.GrbOutputEncode.TabStop = false;
+            this.GrbOutputEncode.Text = "输出编码";
             // 
             // RdbOutputUTF8
             // 
@@ -381,7 +381,7 @@ namespace 合杰DPM设备配置工具Winform
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(350, 275);
             this.Controls.Add(this.GrbBarcodeSw);
-            this.Controls.Add(this.groupBox1);
+            this.Controls.Add(this.GrbOutputEncode);
             this.Controls.Add(this.BtnOpenAllBarcodeType);
             this.Controls.Add(this.BtnOpenDefaultBarcodeType);
             this.Controls.Add(this.BtnCloseAllBarcodeType);
@@ -390,8 +390,8 @@ namespace 合杰DPM设备配置工具Winform
             this.Name = "FormBarcodeType";
             this.Text = "码制和编码";
             this.Load += new System.EventHandler(this.FormBarcodeType_Load);
-            this.groupBox1.ResumeLayout(false);
-            this.groupBox1.PerformLayout();
+            this.GrbOutputEncode.ResumeLayout(false);
+            this.GrbOutputEncode.PerformLayout();
             this.GrbBarcodeSw.ResumeLayout(false);
             this.GrbBarcodeSw.PerformLayout();
             this.ResumeLayout(false);

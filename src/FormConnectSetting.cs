@@ -30,7 +30,7 @@ namespace 合杰DPM设备配置工具Winform
         private System.Windows.Forms.Button BtnTestConnect;
         private System.Windows.Forms.Label LabDebugBaudRate;
         private System.Windows.Forms.ComboBox CobSelectUart;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label LabSelectUart;
         private System.Windows.Forms.ComboBox CobUartBaudRate;
         private System.Windows.Forms.ComboBox CobDeviceBaudRate;
         private System.Windows.Forms.Label LabDeviceBaudRate;
@@ -224,7 +224,7 @@ namespace 合杰DPM设备配置工具Winform
             this.BtnTestConnect = new System.Windows.Forms.Button();
             this.LabDebugBaudRate = new System.Windows.Forms.Label();
             this.CobSelectUart = new System.Windows.Forms.ComboBox();
-            this.label1 = new System.Windows.Forms.Label();
+            this.LabSelectUart = new System.Windows.Forms.Label();
             this.LabConnectFail = new System.Windows.Forms.Label();
             this.LabConnectSuccess = new System.Windows.Forms.Label();
             this.GrbConnectType.SuspendLayout();
@@ -287,7 +287,7 @@ namespace 合杰DPM设备配置工具Winform
             this.GrbUARTConnectSetting.Controls.Add(this.BtnTestConnect);
             this.GrbUARTConnectSetting.Controls.Add(this.LabDebugBaudRate);
             this.GrbUARTConnectSetting.Controls.Add(this.CobSelectUart);
-            this.GrbUARTConnectSetting.Controls.Add(this.label1);
+            this.GrbUARTConnectSetting.Controls.Add(this.LabSelectUart);
             this.GrbUARTConnectSetting.Controls.Add(this.LabConnectFail);
             this.GrbUARTConnectSetting.Controls.Add(this.LabConnectSuccess);
             this.GrbUARTConnectSetting.Enabled = false;
@@ -368,14 +368,14 @@ namespace 合杰DPM设备配置工具Winform
             this.CobSelectUart.TabIndex = 1;
             this.CobSelectUart.DropDown += new System.EventHandler(this.CobSelectUart_DropDown);
             // 
-            // label1
+            // LabSelectUart
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(6, 17);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(59, 12);
-            this.label1.TabIndex = 0;
-            this.label1.Text = "选择串口:";
+            this.LabSelectUart.AutoSize = true;
+            this.LabSelectUart.Location = new System.Drawing.Point(6, 17);
+            this.LabSelectUart.Name = "LabSelectUart";
+            this.LabSelectUart.Size = new System.Drawing.Size(59, 12);
+            this.LabSelectUart.TabIndex = 0;
+            this.LabSelectUart.Text = "选择串口:";
             // 
             // LabConnectFail
             // 

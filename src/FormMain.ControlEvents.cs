@@ -816,27 +816,27 @@ namespace 合杰DPM设备配置工具Winform
         {
             // Only one settings window exists at a time. A closed one is recreated, and an open
             // one is brought forward.
-            if ((this.SettingForm1 == null) || this.SettingForm1.IsDisposed)
+            if ((this.SettingForm == null) || this.SettingForm.IsDisposed)
             {
-                this.SettingForm1 = new FormConnectSetting(this);
-                this.SettingForm1.Show();
+                this.SettingForm = new FormConnectSetting(this);
+                this.SettingForm.Show();
             }
             else
             {
-                this.SettingForm1.Activate();
+                this.SettingForm.Activate();
             }
         }
 
         public void DispHideFunc()
         {
-            if ((this.SettingForm1 == null) || this.SettingForm1.IsDisposed)
+            if ((this.SettingForm == null) || this.SettingForm.IsDisposed)
             {
-                this.SettingForm1 = new FormConnectSetting(this);
-                this.SettingForm1.Show();
+                this.SettingForm = new FormConnectSetting(this);
+                this.SettingForm.Show();
             }
             else
             {
-                this.SettingForm1.Activate();
+                this.SettingForm.Activate();
             }
         }
 

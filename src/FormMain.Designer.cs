@@ -39,7 +39,7 @@ namespace 合杰DPM设备配置工具Winform
             this.LabShowMessage = new System.Windows.Forms.Label();
             this.TxbShowMessage = new System.Windows.Forms.TextBox();
             this.PanAdjust = new System.Windows.Forms.Panel();
-            this.label1 = new System.Windows.Forms.Label();
+            this.LabExpUnit = new System.Windows.Forms.Label();
             this.RdbExpUnitRatio = new System.Windows.Forms.RadioButton();
             this.RdbExpUintMs = new System.Windows.Forms.RadioButton();
             this.LabCurrentModeNum = new System.Windows.Forms.Label();
@@ -520,7 +520,7 @@ namespace 合杰DPM设备配置工具Winform
             this.PanAdjust.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.PanAdjust.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.PanAdjust.Controls.Add(this.label1);
+            this.PanAdjust.Controls.Add(this.LabExpUnit);
             this.PanAdjust.Controls.Add(this.RdbExpUnitRatio);
             this.PanAdjust.Controls.Add(this.RdbExpUintMs);
             this.PanAdjust.Controls.Add(this.LabCurrentModeNum);
@@ -554,15 +554,15 @@ namespace 合杰DPM设备配置工具Winform
             this.PanAdjust.Size = new System.Drawing.Size(211, 307);
             this.PanAdjust.TabIndex = 5;
             // 
-            // label1
+            // LabExpUnit
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(5, 76);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(59, 12);
-            this.label1.TabIndex = 44;
-            this.label1.Text = "曝光单位:";
-            this.label1.Visible = false;
+            this.LabExpUnit.AutoSize = true;
+            this.LabExpUnit.Location = new System.Drawing.Point(5, 76);
+            this.LabExpUnit.Name = "LabExpUnit";
+            this.LabExpUnit.Size = new System.Drawing.Size(59, 12);
+            this.LabExpUnit.TabIndex = 44;
+            this.LabExpUnit.Text = "曝光单位:";
+            this.LabExpUnit.Visible = false;
             // 
             // RdbExpUnitRatio
             // 
@@ -2017,7 +2017,7 @@ namespace 合杰DPM设备配置工具Winform
         private System.Windows.Forms.Label LabShowMessage;
         private System.Windows.Forms.TextBox TxbShowMessage;
         private System.Windows.Forms.Panel PanAdjust;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label LabExpUnit;
         private System.Windows.Forms.RadioButton RdbExpUnitRatio;
         private System.Windows.Forms.RadioButton RdbExpUintMs;
         private System.Windows.Forms.Label LabCurrentModeNum;

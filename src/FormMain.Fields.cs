@@ -125,7 +125,7 @@ namespace 合杰DPM设备配置工具Winform
         DebugForm DebugFormMain = null;
         CMD_Tool.CMD_Tool FormCMD_Tool = null;
         FormEditTrigCMD EditTrigCMD = null;
-        FormConnectSetting SettingForm1 = null;
+        FormConnectSetting SettingForm = null;
         About AboutForm = null;
         ExtraState FormExtraState = null;
         FormBarcodeType FormBarcodeSwitch = null;

@@ -260,7 +260,7 @@ namespace DpmTool.Tests
         public void SettingWindowListsReaderPort()
         {
             TestUtil.Call(Form, "DispHideFunc");
-            FormConnectSetting setting = TestUtil.Get<FormConnectSetting>(Form, "SettingForm1");
+            FormConnectSetting setting = TestUtil.Get<FormConnectSetting>(Form, "SettingForm");
             Application.DoEvents();
             ComboBox ports = TestUtil.Get<ComboBox>(setting, "CobSelectUart");
             Assert.Contains(ports.Items.Cast<object>(), item => item.ToString().Contains("/dev/ttyACM"));
