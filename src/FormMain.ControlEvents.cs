@@ -197,7 +197,7 @@ namespace 合杰DPM设备配置工具Winform
                             {
                                 // The tooltip shows panel position times ratio, not bitmap
                                 // coordinates.
-                                this.TtpCursor.SetToolTip(this.PanImage, string.Concat(new object[] { "X0:", ((double) this.PosX0) * ratio, "    Y0:", ((double) this.PosY0) * ratio, Environment.NewLine, "X1:", (e.X * ratio) + 1.0, "    Y1:", (e.Y * ratio) + 1.0, Environment.NewLine, "Width:", ((double) Math.Abs((int) ((e.X - this.PosX0) + 1))) * ratio, "    Height:", ((double) Math.Abs((int) ((e.Y - this.PosY0) + 1))) * ratio, Environment.NewLine, "框内双击鼠标左键确认，单击右键取消" }));
+                                this.TtpCursor.SetToolTip(this.PanImage, string.Concat(new object[] { "X0:", this.PosX0 * ratio, "    Y0:", this.PosY0 * ratio, Environment.NewLine, "X1:", (e.X * ratio) + 1.0, "    Y1:", (e.Y * ratio) + 1.0, Environment.NewLine, "Width:", Math.Abs((e.X - this.PosX0) + 1) * ratio, "    Height:", Math.Abs((e.Y - this.PosY0) + 1) * ratio, Environment.NewLine, "框内双击鼠标左键确认，单击右键取消" }));
                             }
                             // The region starts as the whole image with the selection cut out, so
                             // FillRegion shades everything outside the rectangle.
@@ -209,10 +209,10 @@ namespace 合杰DPM设备配置工具Winform
                             // imageScale 16, the bitmap column is 12.5, truncated to 12. The
                             // smaller corner becomes the rectangle origin, so dragging up or left
                             // also works.
-                            int x = (int) ((((e.X * ratio) / ((double) imageScale)) > (((this.PosX0 * ratio) / ((double) imageScale)))) ? ((this.PosX0 * ratio) / ((double) imageScale)) : ((e.X * ratio) / ((double) imageScale)));
-                            int y = (int) ((((e.Y * ratio) / ((double) imageScale)) > (((this.PosY0 * ratio) / ((double) imageScale)))) ? ((this.PosY0 * ratio) / ((double) imageScale)) : ((e.Y * ratio) / ((double) imageScale)));
-                            int width = Math.Abs((int) ((((e.X * ratio) / ((double) imageScale)) - ((this.PosX0 * ratio) / ((double) imageScale))) + 1.0));
-                            int height = Math.Abs((int) ((((e.Y * ratio) / ((double) imageScale)) - ((this.PosY0 * ratio) / ((double) imageScale))) + 1.0));
+                            int x = (int) ((((e.X * ratio) / imageScale) > (((this.PosX0 * ratio) / imageScale))) ? ((this.PosX0 * ratio) / imageScale) : ((e.X * ratio) / imageScale));
+                            int y = (int) ((((e.Y * ratio) / imageScale) > (((this.PosY0 * ratio) / imageScale))) ? ((this.PosY0 * ratio) / imageScale) : ((e.Y * ratio) / imageScale));
+                            int width = Math.Abs((int) ((((e.X * ratio) / imageScale) - ((this.PosX0 * ratio) / imageScale)) + 1.0));
+                            int height = Math.Abs((int) ((((e.Y * ratio) / imageScale) - ((this.PosY0 * ratio) / imageScale)) + 1.0));
                             this.MaskRect = new Rectangle(x, y, width, height);
                             Region region = new Region(this.MaskRect);
                             this.MaskRegion.Exclude(region);
@@ -224,7 +224,7 @@ namespace 合杰DPM设备配置工具Winform
                         }
                         else if (this.suppost_tips)
                         {
-                            this.TtpCursor.SetToolTip(this.PanImage, string.Concat(new object[] { "X0:", e.X * ratio, "    Y0:", e.Y * ratio, Environment.NewLine, "X1:", (this.PosX1 * ratio) + 1.0, "    Y1:", (this.PosY1 * ratio) + 1.0, Environment.NewLine, "Width:", ((double) Math.Abs((int) ((e.X - this.PosX1) + 1))) * ratio, "    Height:", ((double) Math.Abs((int) ((e.Y - this.PosY1) + 1))) * ratio, Environment.NewLine, "框内双击鼠标左键确认，单击右键取消" }));
+                            this.TtpCursor.SetToolTip(this.PanImage, string.Concat(new object[] { "X0:", e.X * ratio, "    Y0:", e.Y * ratio, Environment.NewLine, "X1:", (this.PosX1 * ratio) + 1.0, "    Y1:", (this.PosY1 * ratio) + 1.0, Environment.NewLine, "Width:", Math.Abs((e.X - this.PosX1) + 1) * ratio, "    Height:", Math.Abs((e.Y - this.PosY1) + 1) * ratio, Environment.NewLine, "框内双击鼠标左键确认，单击右键取消" }));
                         }
                     }
                     if (this.suppost_tips)
@@ -280,32 +280,31 @@ namespace 合杰DPM设备配置工具Winform
         {
             if ((!this.IsSelectOK && this.IsSelectRoi) && (e.Button == MouseButtons.Left))
             {
-                int posX1;
+                int temp;
                 this.IsSelectPress = false;
                 this.IsSelectOK = true;
                 this.PosX1 = e.X;
                 this.PosY1 = e.Y;
                 // The corners are swapped so that PosX0 <= PosX1 and PosY0 <= PosY1 from here on.
-                // The double-click handler relies on this ordering. posX1 is reused as the swap
-                // temporary for Y.
+                // The double-click handler relies on this ordering.
                 if (this.PosX1 < this.PosX0)
                 {
-                    posX1 = this.PosX1;
+                    temp = this.PosX1;
                     this.PosX1 = this.PosX0;
-                    this.PosX0 = posX1;
+                    this.PosX0 = temp;
                 }
                 if (this.PosY1 < this.PosY0)
                 {
-                    posX1 = this.PosY1;
+                    temp = this.PosY1;
                     this.PosY1 = this.PosY0;
-                    this.PosY0 = posX1;
+                    this.PosY0 = temp;
                 }
-                double num = 2.0;
+                double ratio = 2.0;
                 if (DeviceCfgRead.READ_CFG(0xca03, 0))
                 {
-                    num = 3.4;
+                    ratio = 3.4;
                 }
-                this.TtpCursor.SetToolTip(this.PanImage, string.Concat(new object[] { "X0:", ((double) this.PosX0) * num, "    Y0:", ((double) this.PosY0) * num, Environment.NewLine, "X1:", (this.PosX1 * num) + 1.0, "    Y1:", (this.PosY1 * num) + 1.0, Environment.NewLine, "Width:", ((double) Math.Abs((int) ((this.PosX1 - this.PosX0) + 1))) * num, "    Height:", ((double) Math.Abs((int) ((this.PosY1 - this.PosY0) + 1))) * num, Environment.NewLine, "框内双击鼠标左键确认，单击右键取消" }));
+                this.TtpCursor.SetToolTip(this.PanImage, string.Concat(new object[] { "X0:", this.PosX0 * ratio, "    Y0:", this.PosY0 * ratio, Environment.NewLine, "X1:", (this.PosX1 * ratio) + 1.0, "    Y1:", (this.PosY1 * ratio) + 1.0, Environment.NewLine, "Width:", Math.Abs((this.PosX1 - this.PosX0) + 1) * ratio, "    Height:", Math.Abs((this.PosY1 - this.PosY0) + 1) * ratio, Environment.NewLine, "框内双击鼠标左键确认，单击右键取消" }));
             }
         }
 
@@ -352,10 +351,10 @@ namespace 合杰DPM设备配置工具Winform
                     this.width_offset = 380;
                     this.height_offset = 160;
                 }
-                double num = 2.0;
+                double ratio = 2.0;
                 if (DeviceCfgRead.READ_CFG(0xca03, 0))
                 {
-                    num = 3.4;
+                    ratio = 3.4;
                     this.width_offset = 0;
                     this.height_offset = 0;
                 }
@@ -368,10 +367,10 @@ namespace 合杰DPM设备配置工具Winform
                 // Panel pixels are scaled by 2.0, or by 3.4 when 0xca03 is set. With PosX0 = 10,
                 // PosX1 = 109 and a ratio of 2, RoiX0 = 20 and RoiX1 = 219. The width shown is 219
                 // - 20 + 1 = 200.
-                this.RoiX0 = (int) (this.PosX0 * num);
-                this.RoiX1 = (int) ((this.PosX1 * num) + 1.0);
-                this.RoiY0 = (int) (this.PosY0 * num);
-                this.RoiY1 = (int) ((this.PosY1 * num) + 1.0);
+                this.RoiX0 = (int) (this.PosX0 * ratio);
+                this.RoiX1 = (int) ((this.PosX1 * ratio) + 1.0);
+                this.RoiY0 = (int) (this.PosY0 * ratio);
+                this.RoiY1 = (int) ((this.PosY1 * ratio) + 1.0);
                 Cursor.Clip = Rectangle.Empty;
                 this.TtpCursor.SetToolTip(this.PanImage, "");
                 this.MaskImg = (Bitmap) this.ImageShow.Clone();
@@ -632,9 +631,9 @@ namespace 合杰DPM设备配置工具Winform
                 // The device stores the baud rate in hundreds, split over two byte-wide settings:
                 // low byte in 0x2aff, high byte in 0x2bff. 115200 gives 1152 = 0x0480, so 0x80 and
                 // 0x04. 9600 gives 96, so 0x60 and 0.
-                int num = int.Parse(this.CobBaudrateSet.Text) / 100;
-                DeviceCfgRead.SET_CFG(0x2aff, (ushort) (num & 0xff));
-                DeviceCfgRead.SET_CFG(0x2bff, (ushort) ((num & 0xff00) >> 8));
+                int baudHundreds = int.Parse(this.CobBaudrateSet.Text) / 100;
+                DeviceCfgRead.SET_CFG(0x2aff, (ushort) (baudHundreds & 0xff));
+                DeviceCfgRead.SET_CFG(0x2bff, (ushort) ((baudHundreds & 0xff00) >> 8));
                 DeviceConfigDataSend(0);
                 this.TxbShowMessage.AppendText("设置【波特率】为【" + this.CobBaudrateSet.Text + "】成功" + Environment.NewLine);
             }
@@ -681,17 +680,17 @@ namespace 合杰DPM设备配置工具Winform
             this.LabInvertTips.Visible = true;
             try
             {
-                int num = int.Parse(this.TxbAutoModeInverse.Text);
+                int time = int.Parse(this.TxbAutoModeInverse.Text);
                 // Accepted values are 0, or 100 to 25500 ms. The device stores them divided by
                 // 100, so the range maps to 0 or 1 to 255, which fits one byte.
-                if (((num == 0) || (num >= 100)) && (num <= 25500))
+                if (((time == 0) || (time >= 100)) && (time <= 25500))
                 {
                     this.LabInvertTips.Visible = false;
                     this.BtnAutoModeInverse.Enabled = true;
                 }
                 else
                 {
-                    if (num < 100)
+                    if (time < 100)
                     {
                         this.LabInvertTips.Text = "0为无间隔,最小100ms";
                     }
@@ -714,15 +713,15 @@ namespace 合杰DPM设备配置工具Winform
             this.LabInvertTips.Visible = true;
             try
             {
-                int num = int.Parse(this.TxbSameCodeDelay.Text);
-                if (((num == 0) || (num >= 100)) && (num <= 25500))
+                int time = int.Parse(this.TxbSameCodeDelay.Text);
+                if (((time == 0) || (time >= 100)) && (time <= 25500))
                 {
                     this.LabInvertTips.Visible = false;
                     this.BtnAutoModeInverse.Enabled = true;
                 }
                 else
                 {
-                    if (num < 100)
+                    if (time < 100)
                     {
                         this.LabInvertTips.Text = "0为无间隔,最小100ms";
                     }
@@ -861,22 +860,22 @@ namespace 合杰DPM设备配置工具Winform
             dialog.FileName = "default";
             if (dialog.ShowDialog() == DialogResult.OK)
             {
-                byte[] destinationArray = new byte[4];
-                byte[] buffer2 = new byte[256];
+                byte[] crcBytes = new byte[4];
+                byte[] paraBytes = new byte[256];
                 using (Stream s = dialog.OpenFile())
                 {
-                    s.Read(destinationArray, 0, 4);
+                    s.Read(crcBytes, 0, 4);
                     // Bytes 4 to 0x3F are skipped. The parameter block always starts at offset 0x40,
                     // the layout the save handler writes.
                     s.Seek(0x40L, SeekOrigin.Begin);
-                    s.Read(buffer2, 0, buffer2.Length);
+                    s.Read(paraBytes, 0, paraBytes.Length);
                 }
-                uint num = HJ_CRC32_n.HJ_CRC32.crc32(buffer2, buffer2.Length);
+                uint calc = HJ_CRC32_n.HJ_CRC32.crc32(paraBytes, paraBytes.Length);
                 // The header holds the CRC32 low byte first, so bytes 0x78 0x56 0x34 0x12 give
                 // 0x12345678. It must equal the CRC of the 256 bytes read from offset 0x40, or the
                 // file is rejected.
-                uint num2 = ((destinationArray[0] + ((uint) destinationArray[1] << 8)) + ((uint) destinationArray[2] << 0x10)) + ((uint) destinationArray[3] << 0x18);
-                if (num == num2)
+                uint receive = ((crcBytes[0] + ((uint) crcBytes[1] << 8)) + ((uint) crcBytes[2] << 0x10)) + ((uint) crcBytes[3] << 0x18);
+                if (calc == receive)
                 {
                     if (DpmDevice.IsConnect())
                     {
@@ -884,7 +883,7 @@ namespace 合杰DPM设备配置工具Winform
                         {
                             // The file is sent with a save action followed by action 2. The prompt
                             // above warns that the device restarts once the import succeeds.
-                            buffer2.CopyTo(this.DeviceParaRead, 0);
+                            paraBytes.CopyTo(this.DeviceParaRead, 0);
                             this.DeviceConfigDataSend(PARA_ACTION_SAVE_NOW);
                             this.DeviceConfigDataSend(2);
                         }
@@ -893,7 +892,7 @@ namespace 合杰DPM设备配置工具Winform
                     {
                         // With no device connected, the file only fills the local parameter buffer
                         // and refreshes the controls. Nothing is written to hardware.
-                        buffer2.CopyTo(this.DeviceParaRead, 0);
+                        paraBytes.CopyTo(this.DeviceParaRead, 0);
                         this.UpdateParaAndDisplay(this.DeviceParaRead);
                     }
                 }
@@ -918,11 +917,11 @@ namespace 合杰DPM设备配置工具Winform
                     // The CRC covers all of DeviceParaRead, but the loader checks exactly 256 bytes at
                     // offset 0x40. A saved file therefore only opens again if the buffer is 256 bytes
                     // long.
-                    uint num = HJ_CRC32_n.HJ_CRC32.crc32(this.DeviceParaRead, this.DeviceParaRead.Length);
-                    bytes[0] = (byte) (num & 0xff);
-                    bytes[1] = (byte) ((num >> 8) & 0xff);
-                    bytes[2] = (byte) ((num >> 0x10) & 0xff);
-                    bytes[3] = (byte) ((num >> 0x18) & 0xff);
+                    uint crc = HJ_CRC32_n.HJ_CRC32.crc32(this.DeviceParaRead, this.DeviceParaRead.Length);
+                    bytes[0] = (byte) (crc & 0xff);
+                    bytes[1] = (byte) ((crc >> 8) & 0xff);
+                    bytes[2] = (byte) ((crc >> 0x10) & 0xff);
+                    bytes[3] = (byte) ((crc >> 0x18) & 0xff);
                     stream.Write(bytes, 0, 4);
                     // Bytes 4 to 0x3F are left unwritten, and the loader ignores them.
                     stream.Seek(0x40L, SeekOrigin.Begin);
