@@ -34,14 +34,14 @@ namespace 合杰DPM设备配置工具Winform
             // A stored radius of 0 keeps the designer value 5. Any other value must lie within
             // 1–32, the track bar range, or the assignment throws.
             if (FormParent.DeviceCfgRead.GET_CFG(0xdbff) > 0)
-                TrbGaussBlurR.Value = (int)FormParent.DeviceCfgRead.GET_CFG(0xdbff);
+                TrbGaussBlurR.Value = FormParent.DeviceCfgRead.GET_CFG(0xdbff);
 
             // Only the inner knees, points 1 and 2, come from configuration. The ends stay at
             // (0,0) and (255,255).
-            ChartGrayEnhance.Series[0].Points[1].XValue = (double)FormParent.DeviceCfgRead.GET_CFG(0xdcff);
-            ChartGrayEnhance.Series[0].Points[1].YValues[0] = (double)FormParent.DeviceCfgRead.GET_CFG(0xddff);
-            ChartGrayEnhance.Series[0].Points[2].XValue = (double)FormParent.DeviceCfgRead.GET_CFG(0xdeff);
-            ChartGrayEnhance.Series[0].Points[2].YValues[0] = (double)FormParent.DeviceCfgRead.GET_CFG(0xdfff);
+            ChartGrayEnhance.Series[0].Points[1].XValue = FormParent.DeviceCfgRead.GET_CFG(0xdcff);
+            ChartGrayEnhance.Series[0].Points[1].YValues[0] = FormParent.DeviceCfgRead.GET_CFG(0xddff);
+            ChartGrayEnhance.Series[0].Points[2].XValue = FormParent.DeviceCfgRead.GET_CFG(0xdeff);
+            ChartGrayEnhance.Series[0].Points[2].YValues[0] = FormParent.DeviceCfgRead.GET_CFG(0xdfff);
             noCheck = false;
         }
 
@@ -159,10 +159,10 @@ namespace 合杰DPM设备配置工具Winform
          
             if (!noCheck)
             {
-                FormParent.DeviceCfgRead.SET_CFG(0xdcff, (UInt16)70);
-                FormParent.DeviceCfgRead.SET_CFG(0xddff, (UInt16)40);
-                FormParent.DeviceCfgRead.SET_CFG(0xdeff, (UInt16)180);
-                FormParent.DeviceCfgRead.SET_CFG(0xdfff, (UInt16)240);
+                FormParent.DeviceCfgRead.SET_CFG(0xdcff, 70);
+                FormParent.DeviceCfgRead.SET_CFG(0xddff, 40);
+                FormParent.DeviceCfgRead.SET_CFG(0xdeff, 180);
+                FormParent.DeviceCfgRead.SET_CFG(0xdfff, 240);
                 FormParent.DeviceConfigDataSend(0);
 
                 ChartGrayEnhance.Series[0].Points[1].XValue = 70;

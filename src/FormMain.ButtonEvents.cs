@@ -427,9 +427,9 @@ namespace 合杰DPM设备配置工具Winform
                 // 50 and raw 1 gives 1, so any nonzero level stays nonzero. TrackBar.Value throws
                 // ArgumentOutOfRangeException if a stored value falls outside the slider's range.
                 TrbWhileLight.Value = (DeviceCfgRead.GET_CFG(0xF7FF) * 100 + 254) / 255;
-                TrbExpTime.Value = (int)DeviceCfgRead.GET_CFG(0xF4FF);
-                TrbGlbGain.Value = (int)DeviceCfgRead.GET_CFG(0xF1FF);
-                TrbExtraLED.Value = (int)DeviceCfgRead.GET_CFG(0xFAFF);
+                TrbExpTime.Value = DeviceCfgRead.GET_CFG(0xF4FF);
+                TrbGlbGain.Value = DeviceCfgRead.GET_CFG(0xF1FF);
+                TrbExtraLED.Value = DeviceCfgRead.GET_CFG(0xFAFF);
                 if (RdbExpUintMs.Checked == true)
                 {
                     // Only template recall converts exposure for the ms unit, e.g. slider 100
@@ -469,9 +469,9 @@ namespace 合杰DPM设备配置工具Winform
             if (e.Button == MouseButtons.Right)
             {
                 TrbWhileLight.Value = (DeviceCfgRead.GET_CFG(0xF8FF) * 100 + 254) / 255;
-                TrbExpTime.Value = (int)DeviceCfgRead.GET_CFG(0xF5FF);
-                TrbGlbGain.Value = (int)DeviceCfgRead.GET_CFG(0xF2FF);
-                TrbExtraLED.Value = (int)DeviceCfgRead.GET_CFG(0xFBFF);
+                TrbExpTime.Value = DeviceCfgRead.GET_CFG(0xF5FF);
+                TrbGlbGain.Value = DeviceCfgRead.GET_CFG(0xF2FF);
+                TrbExtraLED.Value = DeviceCfgRead.GET_CFG(0xFBFF);
                 if (RdbExpUintMs.Checked == true)
                 {
                     DeviceCfgRead.SET_CFG(0x11FF, (UInt16)((TrbExpTime.Value + 16) / 16.66));
@@ -503,9 +503,9 @@ namespace 合杰DPM设备配置工具Winform
             if (e.Button == MouseButtons.Right)
             {
                 TrbWhileLight.Value = (DeviceCfgRead.GET_CFG(0xF9FF) * 100 + 254) / 255;
-                TrbExpTime.Value = (int)DeviceCfgRead.GET_CFG(0xF6FF);
-                TrbGlbGain.Value = (int)DeviceCfgRead.GET_CFG(0xF3FF);
-                TrbExtraLED.Value = (int)DeviceCfgRead.GET_CFG(0xFCFF);
+                TrbExpTime.Value = DeviceCfgRead.GET_CFG(0xF6FF);
+                TrbGlbGain.Value = DeviceCfgRead.GET_CFG(0xF3FF);
+                TrbExtraLED.Value = DeviceCfgRead.GET_CFG(0xFCFF);
                 if (RdbExpUintMs.Checked == true)
                 {
                     DeviceCfgRead.SET_CFG(0x11FF, (UInt16)((TrbExpTime.Value + 16) / 16.66));

@@ -68,8 +68,8 @@ namespace 合杰DPM设备配置工具Winform
                     ParaCrc32 = (UInt32)(dat[28] + (dat[29] << 8) + (dat[30] << 16) + (dat[31] << 24));
                     ParaAction = (UInt32)(dat[32] + (dat[33] << 8) + (dat[34] << 16) + (dat[35] << 24));
                     DeviceID = (UInt32)(dat[36] + (dat[37] << 8) + (dat[38] << 16) + (dat[39] << 24));
-                    BarCodeNum = (Byte)(dat[40]);
-                    ScanModeNum = (Byte)(dat[41]);
+                    BarCodeNum = dat[40];
+                    ScanModeNum = dat[41];
                 }
             }
             public Byte[] DataToByteArray()

@@ -314,14 +314,14 @@ namespace 合杰DPM设备配置工具Winform
                 /*亮度调节*/
                 TrbWhileLight.Value = (((DeviceCfgRead.GET_CFG(0x04FF) * 100) + 254) / 255);
                 /*曝光时间*/
-                TrbExpTime.Value = (int)DeviceCfgRead.GET_CFG(0x11FF);
+                TrbExpTime.Value = DeviceCfgRead.GET_CFG(0x11FF);
                 /*增益*/
-                TrbGlbGain.Value = (int)DeviceCfgRead.GET_CFG(0xC8FF);
+                TrbGlbGain.Value = DeviceCfgRead.GET_CFG(0xC8FF);
                 /*辅助灯*/
-                TrbExtraLED.Value = (int)DeviceCfgRead.GET_CFG(0x15FF);
+                TrbExtraLED.Value = DeviceCfgRead.GET_CFG(0x15FF);
                 TxbExtraLED.Text = DeviceCfgRead.GET_CFG(0x15FF).ToString();
                 /*串口波特率*/
-                CobBaudrateSet.SelectedIndex = CobBaudrateSet.Items.IndexOf((object)LabBaudrateState.Text);
+                CobBaudrateSet.SelectedIndex = CobBaudrateSet.Items.IndexOf(LabBaudrateState.Text);
                 /*图像大小选择*/
                 int imagesize_sel = DeviceCfgRead.GET_CFG(0x1F0F);
                 if ((imagesize_sel > 0) && (imagesize_sel < 5))
@@ -423,7 +423,7 @@ namespace 合杰DPM设备配置工具Winform
                         if (ProtocolHeader.Crc32 == crc32temp)
                         {
                             datalen += 64;
-                            if ((ProtocolHeader.DataSwitch & (UInt32)1) == 1)//有配置参数
+                            if ((ProtocolHeader.DataSwitch & 1) == 1)//有配置参数
                             {
                                 if (HJ_CRC32_n.HJ_CRC32.crc32_offset(receiveptr, 256 + (int)datalen, (int)datalen) == calc)
                                 {
@@ -432,17 +432,17 @@ namespace 合杰DPM设备配置工具Winform
                                 }
                                 datalen += 256;
                             }
-                            if ((ProtocolHeader.DataSwitch & (UInt32)2) == 2)//有条码数据
+                            if ((ProtocolHeader.DataSwitch & 2) == 2)//有条码数据
                             {
                                 Array.Copy(receiveptr, datalen, BarcodeData, 0, BarcodeLen);
                                 datalen += (uint)BarcodeLen;
                             }
-                            if ((ProtocolHeader.DataSwitch & (UInt32)4) == 4)//有图像数据
+                            if ((ProtocolHeader.DataSwitch & 4) == 4)//有图像数据
                             {
                                 Array.Copy(receiveptr, datalen, ImageData, 0, ImageSize);
-                                datalen += (UInt32)ImageSize;
+                                datalen += ImageSize;
                             }
-                            if ((ProtocolHeader.DataSwitch & (UInt32)8) == 8)//有条码区域信息
+                            if ((ProtocolHeader.DataSwitch & 8) == 8)//有条码区域信息
                             {
                                 Array.Copy(receiveptr, datalen, RegionData, 0, ProtocolHeader.BarCodeNum * 4 * 8);
                                 datalen += (UInt32)ProtocolHeader.BarCodeNum * 4 * 8;
@@ -495,7 +495,7 @@ namespace 合杰DPM设备配置工具Winform
                             {
                                 ImageTrigCount++;
                             }
-                            DecodeProportion = (double)((double)DecodeSuccessCount / ImageTrigCount);
+                            DecodeProportion = (double)DecodeSuccessCount / ImageTrigCount;
                             UiText("LabDecodeProportion", DecodeProportion.ToString("0.0%"));
                             if ((FrameCount & 0x07) == 0x07)//每八帧数据计算帧率
                             {
@@ -841,7 +841,7 @@ namespace 合杰DPM设备配置工具Winform
                 ProtocolHeader.ParaCrc32 = HJ_CRC32_n.HJ_CRC32.crc32(DeviceParaRead, 256);
 
                 byte[] temp_header = StructToBytes(ProtocolHeader);
-                ProtocolHeader.Crc32 = (UInt32)(HJ_CRC32_n.HJ_CRC32.crc32_offset(temp_header, Marshal.SizeOf(ProtocolHeader), 8));
+                ProtocolHeader.Crc32 = HJ_CRC32_n.HJ_CRC32.crc32_offset(temp_header, Marshal.SizeOf(ProtocolHeader), 8);
 
                 temp_header = StructToBytes(ProtocolHeader);
                 temp_header.CopyTo(SendPara, 0);
