@@ -168,7 +168,7 @@ namespace 合杰DPM设备配置工具Winform
                 int imageScale = 2;
                 if (DpmDevice.IsRS232Connected() && this.is_get_rawimg)
                 {
-                    imageScale = 0x10;
+                    imageScale = 16;
                 }
                 else if (DpmDevice.IsHIDConnected() && this.is_get_rawimg)
                 {
@@ -648,7 +648,7 @@ namespace 合杰DPM设备配置工具Winform
             // The ROI conversion uses fixed scale factors on panel pixels. Selection is therefore
             // enabled only at the panel's normal size of 378 by 242 or 379 by 242. At any other
             // size the image is zoomed and the restore button is offered.
-            if ((this.PanImage.Size == new Size(0x17a, 0xf2)) || (this.PanImage.Size == new Size(0x17b, 0xf2)))
+            if ((this.PanImage.Size == new Size(378, 242)) || (this.PanImage.Size == new Size(379, 242)))
             {
                 this.BtnImageRoiSet.Enabled = true;
                 this.LabTipsROI.Visible = false;
@@ -874,7 +874,7 @@ namespace 合杰DPM设备配置工具Winform
                 // The header holds the CRC32 low byte first, so bytes 0x78 0x56 0x34 0x12 give
                 // 0x12345678. It must equal the CRC of the 256 bytes read from offset 0x40, or the
                 // file is rejected.
-                uint receive = ((crcBytes[0] + ((uint) crcBytes[1] << 8)) + ((uint) crcBytes[2] << 0x10)) + ((uint) crcBytes[3] << 0x18);
+                uint receive = ((crcBytes[0] + ((uint) crcBytes[1] << 8)) + ((uint) crcBytes[2] << 16)) + ((uint) crcBytes[3] << 24);
                 if (calc == receive)
                 {
                     if (DpmDevice.IsConnect())
@@ -920,8 +920,8 @@ namespace 合杰DPM设备配置工具Winform
                     uint crc = HJ_CRC32_n.HJ_CRC32.crc32(this.DeviceParaRead, this.DeviceParaRead.Length);
                     bytes[0] = (byte) (crc & 0xff);
                     bytes[1] = (byte) ((crc >> 8) & 0xff);
-                    bytes[2] = (byte) ((crc >> 0x10) & 0xff);
-                    bytes[3] = (byte) ((crc >> 0x18) & 0xff);
+                    bytes[2] = (byte) ((crc >> 16) & 0xff);
+                    bytes[3] = (byte) ((crc >> 24) & 0xff);
                     stream.Write(bytes, 0, 4);
                     // Bytes 4 to 0x3F are left unwritten, and the loader ignores them.
                     stream.Seek(0x40L, SeekOrigin.Begin);
